@@ -5,9 +5,9 @@ using System.IO;
 using System.Media;
 
 using System.Windows.Forms;
-using BeldeTorPLUS260E4;
-using BeldeTorPLUS260G11;
-using BeldeTor200M222;
+using KenKenTyuPLUS260E4;
+using KenKenTyuPLUS260G11;
+using KenKenTyu200M222;
 
 namespace TalnoNia
 {
@@ -28,6 +28,11 @@ namespace TalnoNia
         private string[] BF_Display_c = new string[10];
         
         private Control[] ControlName = new Control[10];
+
+        private int resolution, origi_reso, mot_Comb3, mot_Comb9, mot_Comb10, NumBlink;
+        private int diff, blin, BLKcounter, d_MAX_num, Comb01, overNUM;
+        private float fSize1, fSize2;
+        private string up_path, Form_Color, bouYoTXT1, bouYoTXT2, update_time, reStart_value, resultExit, yomi01, yomi02;
 
         int iCount = Screen.AllScreens.Length;
         private DSPboardA formDSP = new DSPboardA();

@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace TalnoNia
+{
+    public static class Program
+    {
+        /// <summary>
+        /// 設定ファイルの1行目のボードコードで起動するボードを選ぶ
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(CreateBoard());
+        }
+
+        public static Form CreateBoard()
+        {
+            string strPath = Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "configPLUS260H.ini");
+            string boardCode;
+            using (StreamReader sr = new StreamReader(strPath))
+            {
+                boardCode = sr.ReadLine().Substring(11, 2);
+            }
+            switch (boardCode)
+            {
+                default:
+                    return new OperationBoard1366();
+            }
+        }
+    }
+}
