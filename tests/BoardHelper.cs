@@ -39,6 +39,8 @@ namespace TalnoNia.Tests
                     {
                         f.Dispose();
                     }
+                    // A chime still loading reads chime00.wav from a thread of its own.
+                    Thread.Sleep(500);
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -70,10 +72,10 @@ namespace TalnoNia.Tests
         }
 
         /// <summary>Writes the settings, starts the board that line 1 names and waits for its first capture.</summary>
-        public static Form Start(params string[] changes)
+        public static Form Start(string code, params string[] changes)
         {
-            WriteConfig(changes);
-            foreach (string name in new[] { "chime00.wav", "imgPS.jpg", "番号案内.jpg" })
+            WriteConfig(changes.Prepend("1=" + code).ToArray());
+            foreach (string name in new[] { "imgPS.jpg", "番号案内.jpg" })
             {
                 File.Delete(Path.Combine(AppBase, name));
             }
@@ -96,6 +98,12 @@ namespace TalnoNia.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>The customer display: the shown borderless form.</summary>
+        public static Form Display()
+        {
+            return Application.OpenForms.Cast<Form>().Single(f => f.Visible && f.FormBorderStyle == FormBorderStyle.None);
         }
 
         public static T OpenForm<T>() where T : Form

@@ -565,6 +565,7 @@ namespace TalnoNia
             this.pictureBox1.Size = new System.Drawing.Size(240, 194);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox1.TabStop = false;
+            this.pictureBox1.WaitOnLoad = true;
             // 
             // pictureBox2
             // 

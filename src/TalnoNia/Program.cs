@@ -27,6 +27,8 @@ namespace TalnoNia
             }
             switch (boardCode)
             {
+                case "02":
+                    return new addOperationBoard();
                 default:
                     return new OperationBoard1366();
             }

@@ -241,7 +241,7 @@ namespace TalnoNia
                         catch (Exception)
                         {
                             Button1001.Focus();//要らないボタンに2回押された際の無駄処理をスペーサーで抑止
-                            BeldeTorPLUS260G11.CheckMessage rt = new BeldeTorPLUS260G11.CheckMessage();
+                            KenKenTyuPLUS260G11.CheckMessage rt = new KenKenTyuPLUS260G11.CheckMessage();
                             rt.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
                             rt.ShowDialog(this);
                         }
@@ -444,7 +444,7 @@ namespace TalnoNia
 
             if (resultExit != reStart_value)
             {
-                BeldeTorPLUS260G.ConfirmExit kx = new BeldeTorPLUS260G.ConfirmExit();
+                KenKenTyuPLUS260G.ConfirmExit kx = new KenKenTyuPLUS260G.ConfirmExit();
                 kx.button3.BackColor = Color.LightCoral;
                 kx.textBox1.BackColor = Color.MistyRose;
                 kx.textBox1.TextAlign = HorizontalAlignment.Left;
@@ -474,7 +474,7 @@ namespace TalnoNia
         {
             // Same exit path as a settings change that needs a restart: reload, save the layout,
             // then exit.
-            BeldeTorPLUS260G.ConfirmExit kf = new BeldeTorPLUS260G.ConfirmExit();
+            KenKenTyuPLUS260G.ConfirmExit kf = new KenKenTyuPLUS260G.ConfirmExit();
             kf.button3.BackColor = Color.CadetBlue;
             kf.textBox1.BackColor = Color.LightBlue;
             kf.textBox1.TextAlign = HorizontalAlignment.Center;
@@ -518,7 +518,7 @@ namespace TalnoNia
                     {
                         // A copy failure is reported, but the form still closes afterwards.
                         Button1001.Focus();//要らないボタンに2回押された際の無駄処理をスペーサーで抑止
-                        BeldeTorPLUS260G11.CheckMessage r = new BeldeTorPLUS260G11.CheckMessage();
+                        KenKenTyuPLUS260G11.CheckMessage r = new KenKenTyuPLUS260G11.CheckMessage();
                         r.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがIxneRio.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
                         r.ShowDialog(this);
                     }

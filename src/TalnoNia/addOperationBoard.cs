@@ -24,6 +24,11 @@ namespace TalnoNia
         private string[] BF_Display_c = new string[10];
         private Control[] ControlName = new Control[10];
 
+        private int resolution, origi_reso, mot_Comb3, mot_Comb9, mot_Comb10, NumBlink;
+        private int diff, blin, BLKcounter, Break_num, comb01, overNum;
+        private float fSize1, fSize2;
+        private string up_path, Form_Color, bouYoTXT1, bouYoTXT2, update_time, reStart_value, resultExit, yomi01, yomi02, str_overNum;
+
         private DSPboardA formDSP = new DSPboardA();
         private DSPboardA4 formDSP1280 = new DSPboardA4();
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Media;
 using System.Reflection;
 using System.Windows.Forms;
-using KenKenTyu200M222;
 using KenKenTyuPLUS260E4;
 using KenKenTyuPLUS260G;
 using KenKenTyuPLUS260G11;
@@ -14,21 +13,25 @@ using static TalnoNia.Tests.BoardHelper;
 
 namespace TalnoNia.Tests
 {
-    /// <summary>Board 01 (OperationBoard1366) and its display DSPboardA, started as Program starts them.</summary>
-    public class OperationBoardTests
+    /// <summary>
+    /// The jobs every operator board shares, run on each board as Program starts it from settings line 1.
+    /// </summary>
+    public class BoardTests
     {
         static readonly string[] DisplaySlots = Slots("textBox", 0, 8);
         static readonly string[] OperatorSlots = Slots("button", 2000, 2008);
 
-        [Fact]
-        public void Start_shows_the_display_on_the_second_screen_and_captures_it()
+        [Theory]
+        [InlineData("01", typeof(OperationBoard1366))]
+        [InlineData("02", typeof(addOperationBoard))]
+        public void Start_shows_the_display_on_the_second_screen_and_captures_it(string code, Type board_type)
         {
             Run(() =>
             {
-                Form board = Start("1=01", "3=文章２", "15=2:会計");
-                Assert.IsType<OperationBoard1366>(board);
-                DSPboardA dsp = OpenForm<DSPboardA>();
-                Assert.True(dsp.Visible);
+                File.Delete(Path.Combine(AppBase, "chime00.wav"));
+                Form board = Start(code, "3=文章２", "15=2:会計");
+                Assert.IsType(board_type, board);
+                Form dsp = Display();
                 Assert.Equal(Screen.AllScreens[1].Bounds.Location, dsp.Location);
                 Assert.Equal("１番窓口,２番窓口,３番窓口,４番窓口,５番窓口,６番窓口", Texts(dsp, Slots("label", 1, 6)));
                 Assert.Equal("１番窓口　２番窓口　３番窓口,４番窓口　５番窓口　６番窓口,会計", Texts(board, "textBox11", "textBox12", "textBox13"));
@@ -42,59 +45,67 @@ namespace TalnoNia.Tests
             });
         }
 
-        [Fact]
-        public void Confirm_shows_the_highest_number_and_the_waiting_ones_below_it_and_flashes_them()
+        // Board 01 shows the highest confirmed number and the unconfirmed ones below it; board 02
+        // the top of the unbroken run from 1 and the confirmed ones above it.
+        [Theory]
+        [InlineData("01", new[] { 3, 5, 8 }, "2008,2001,2002,2004,2006,2007,,,", "2008,2001,2002,2004,2005,2006,2007,,")]
+        [InlineData("02", new[] { 1, 2, 3, 5, 7 }, "2003,2005,2007,,,,,,", "2003,2007,,,,,,,")]
+        public void Confirm_shows_the_current_and_waiting_numbers_chimes_flashes_and_captures(string code, int[] numbers, string shown, string after_undoing_5)
         {
             Run(() =>
             {
-                Form board = Start("14=1", "15=2:会計");
-                DSPboardA dsp = OpenForm<DSPboardA>();
+                Form board = Start(code, "14=1", "15=2:会計");
+                Form dsp = Display();
                 File.Delete(Path.Combine(AppBase, "imgPS.jpg"));
-                Confirm(board, 3, 5, 8);
-                Assert.Equal("2008,2001,2002,2004,2006,2007,,,", Texts(dsp, DisplaySlots));
-                Assert.Equal(Texts(dsp, DisplaySlots), Texts(board, OperatorSlots));
+                Confirm(board, numbers);
+                Assert.Equal(shown, Texts(dsp, DisplaySlots));
+                Assert.Equal(shown, Texts(board, OperatorSlots));
                 Assert.Equal(Color.Gold, Find<Button>(board, "button5").BackColor);
                 Assert.Equal(Path.Combine(AppBase, "chime00.wav"), PlayedSound(board));
+                Control current = Find<Control>(dsp, "textBox0");
                 bool flashed = false;
                 for (int i = 0; i < 60; i++)
                 {
-                    flashed |= dsp.textBox0.ForeColor == Color.Black;
+                    flashed |= current.ForeColor == Color.Black;
                     Pump(25);
                 }
                 Assert.True(flashed);
                 Pump(600);
-                Assert.Equal(Color.Yellow, dsp.textBox0.ForeColor);
+                Assert.Equal(Color.Yellow, current.ForeColor);
                 Assert.True(File.Exists(Path.Combine(AppBase, "imgPS.jpg")));
 
-                // Clicking a called number again puts it back among the waiting ones.
                 Confirm(board, 5);
-                Assert.Equal("2008,2001,2002,2004,2005,2006,2007,,", Texts(dsp, DisplaySlots));
+                Assert.Equal(after_undoing_5, Texts(dsp, DisplaySlots));
             });
         }
 
-        [Fact]
-        public void More_than_eight_waiting_names_the_first_one_not_shown()
+        [Theory]
+        [InlineData("01", new[] { 12 }, "12,4,5,6,7,8,9,10,11", "3以下の待ち番号は表示されません", new[] { 1, 2, 3 })]
+        [InlineData("02", new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 }, "1,3,4,5,6,7,8,9,10", "11以上の番号は表示されません", new[] { 2 })]
+        public void More_than_eight_waiting_names_the_first_one_not_shown(string code, int[] numbers, string shown, string notice_text, int[] to_clear)
         {
             Run(() =>
             {
-                Form board = Start();
-                Confirm(board, 12);
-                Assert.Equal("12,4,5,6,7,8,9,10,11", Texts(OpenForm<DSPboardA>(), DisplaySlots));
+                Form board = Start(code);
+                Confirm(board, numbers);
+                Assert.Equal(shown, Texts(Display(), DisplaySlots));
                 TextBox notice = Find<TextBox>(board, "textBox14");
                 Assert.True(notice.Visible);
-                Assert.Equal("3以下の待ち番号は表示されません", notice.Text);
-                Confirm(board, 1, 2, 3);
+                Assert.Equal(notice_text, notice.Text);
+                Confirm(board, to_clear);
                 Assert.False(notice.Visible);
             });
         }
 
-        [Fact]
-        public void Batch_at_start_marks_the_hundreds_called_and_a_new_batch_from_the_settings_resets_the_board()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Batch_at_start_marks_the_hundreds_called_and_a_new_batch_from_the_settings_resets_the_board(string code)
         {
             Run(() =>
             {
-                Form board = Start("17=3");
-                DSPboardA dsp = OpenForm<DSPboardA>();
+                Form board = Start(code, "17=3");
+                Form dsp = Display();
                 Assert.Equal(Color.Salmon, Find<Button>(board, "button300").BackColor);
                 Assert.Equal(Color.AliceBlue, Find<Button>(board, "button301").BackColor);
                 Confirm(board);
@@ -109,38 +120,42 @@ namespace TalnoNia.Tests
             });
         }
 
-        [Fact]
-        public void Waiting_time_text_shows_on_the_board_and_the_display()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Waiting_time_text_shows_on_the_board_and_the_display(string code)
         {
             Run(() =>
             {
-                Form board = Start();
-                DSPboardA dsp = OpenForm<DSPboardA>();
+                Form board = Start(code);
+                Control message = Find<Control>(Display(), "textBox19");
                 Answer<WaitingTimeBoard>(w => { Find<TextBox>(w, "textBox1").Text = "ただいま約20分待ち"; ClickIn(w, "決定"); });
                 Click(board, "button1023");
                 Assert.Equal("ただいま約20分待ち", Find<Button>(board, "button1003").Text);
-                Assert.Equal("ただいま約20分待ち", dsp.textBox19.Text);
+                Assert.Equal("ただいま約20分待ち", message.Text);
 
                 // キャンセル keeps the text; an empty box gives back 待ち時間.
                 Answer<WaitingTimeBoard>(w => { Find<TextBox>(w, "textBox1").Text = "x"; ClickIn(w, "キャンセル"); });
                 Click(board, "button1003");
-                Assert.Equal("ただいま約20分待ち", dsp.textBox19.Text);
+                Assert.Equal("ただいま約20分待ち", message.Text);
                 Answer<WaitingTimeBoard>(w => { Find<TextBox>(w, "textBox1").Text = ""; ClickIn(w, "決定"); });
                 Click(board, "button1003");
-                Assert.Equal("待ち時間", dsp.textBox19.Text);
+                Assert.Equal("待ち時間", message.Text);
             });
         }
 
-        [Fact]
-        public void Settings_change_window_names_at_once_and_ask_to_exit_for_restart_only_lines()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Settings_change_window_names_at_once_and_ask_to_exit_for_restart_only_lines(string code)
         {
             Run(() =>
             {
-                Form board = Start();
-                DSPboardA dsp = OpenForm<DSPboardA>();
+                Form board = Start(code);
+                Form dsp = Display();
                 Answer<ConfigBoard>(cfg => { Find<TextBox>(cfg, "textBox8").Text = "総合窓口"; ClickIn(cfg, "決定"); });
                 Click(board, "button1005");
-                Assert.Equal("総合窓口", dsp.label1.Text);
+                Assert.Equal("総合窓口", Find<Control>(dsp, "label1").Text);
                 Assert.StartsWith("総合窓口", Find<TextBox>(board, "textBox11").Text);
                 Assert.Null(OpenForm<ConfirmExit>());
 
@@ -158,12 +173,14 @@ namespace TalnoNia.Tests
             });
         }
 
-        [Fact]
-        public void Open_memos_are_saved_at_exit_and_reopened_at_the_next_start()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Open_memos_are_saved_at_exit_and_reopened_at_the_next_start(string code)
         {
             Run(() =>
             {
-                Form board = Start();
+                Form board = Start(code);
                 Click(board, "button1015");
                 FormMemo1 memo = OpenForm<FormMemo1>();
                 memo.Location = new Point(120, 80);
@@ -185,39 +202,45 @@ namespace TalnoNia.Tests
             });
         }
 
-        [Fact]
-        public void Read_aloud_buttons_put_the_filled_templates_on_the_clipboard()
+        [Theory]
+        [InlineData("01", "3番の方どうぞ。2番、、の方お待ちください。")]
+        [InlineData("02", "1番の方どうぞ。3番、、の方お待ちください。")]
+        public void Read_aloud_buttons_put_the_filled_templates_on_the_clipboard(string code, string text)
         {
             Run(() =>
             {
-                Form board = Start("32=&Aの方どうぞ。", "33=&Bの方お待ちください。");
-                Confirm(board, 2, 4);
+                Form board = Start(code, "32=&Aの方どうぞ。", "33=&Bの方お待ちください。");
+                Confirm(board, 1, 3);
                 Click(board, "button1017");
-                Assert.Equal("4番の方どうぞ。1番、、3番、、の方お待ちください。", Clipboard.GetText());
+                Assert.Equal(text, Clipboard.GetText());
                 Click(board, "button1018");
-                Assert.Equal("4番の方どうぞ。1番、、3番、、の方お待ちください。 ", Clipboard.GetText());
+                Assert.Equal(text + " ", Clipboard.GetText());
             });
         }
 
-        [Fact]
-        public void Chime_button_plays_chime00()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Chime_button_plays_chime00(string code)
         {
             Run(() =>
             {
-                Form board = Start();
+                Form board = Start(code);
                 Click(board, "button1004");
                 Assert.Equal(Path.Combine(AppBase, "chime00.wav"), PlayedSound(board));
             });
         }
 
-        [Fact]
-        public void Exit_copies_the_closed_notice_for_phones_and_cancel_keeps_running()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Exit_copies_the_closed_notice_for_phones_and_cancel_keeps_running(string code)
         {
             Run(() =>
             {
                 string phone = Directory.CreateDirectory(Path.Combine(AppBase, "phone")).FullName;
                 File.Delete(Path.Combine(phone, "番号案内.jpg"));
-                Form board = Start("24=1", "25=" + phone);
+                Form board = Start(code, "24=1", "25=" + phone);
                 Answer<ConfirmExit>(ask => ClickIn(ask, "キャンセル"));
                 Click(board, "button1006");
                 Assert.False(board.IsDisposed);
@@ -229,14 +252,16 @@ namespace TalnoNia.Tests
             });
         }
 
-        [Fact]
-        public void Missing_phone_folder_is_warned_at_start_and_the_program_folder_is_used()
+        [Theory]
+        [InlineData("01")]
+        [InlineData("02")]
+        public void Missing_phone_folder_is_warned_at_start_and_the_program_folder_is_used(string code)
         {
             Run(() =>
             {
                 string warning = null;
                 Answer<CheckMessage>(msg => { warning = msg.textBox1.Text; msg.AcceptButton.PerformClick(); });
-                Form board = Start("24=1", "25=" + Path.Combine(AppBase, "no-such-folder"));
+                Start(code, "24=1", "25=" + Path.Combine(AppBase, "no-such-folder"));
                 Assert.Contains("フォルダが存在しません", warning);
                 Assert.True(File.Exists(Path.Combine(AppBase, "番号案内.jpg")));
             });
