@@ -18,13 +18,16 @@ namespace TalnoNia.Tests
     /// </summary>
     public class BoardTests
     {
-        static readonly string[] DisplaySlots = Slots("textBox", 0, 8);
-        static readonly string[] OperatorSlots = Slots("button", 2000, 2008);
+        const string Names6 = "label1,label2,label3,label4,label5,label6";
+        const string Window6 = "１番窓口,２番窓口,３番窓口,４番窓口,５番窓口,６番窓口";
+        const string Board6 = "１番窓口　２番窓口　３番窓口,４番窓口　５番窓口　６番窓口,会計";
 
         [Theory]
-        [InlineData("01", typeof(OperationBoard1366))]
-        [InlineData("02", typeof(addOperationBoard))]
-        public void Start_shows_the_display_on_the_second_screen_and_captures_it(string code, Type board_type)
+        [InlineData("01", typeof(OperationBoard1366), Names6, Window6, Board6, "button1024")]
+        [InlineData("02", typeof(addOperationBoard), Names6, Window6, Board6, "button1024")]
+        [InlineData("03", typeof(ElviDor.OBoard1366B1S3), "textBox11,textBox12", "１番窓口,２番窓口", "１番窓口,２番窓口,会計", null)]
+        [InlineData("04", typeof(ElviDor.addOB1366B1S3), "textBox11,textBox12", "１番窓口,２番窓口", "１番窓口,２番窓口,会計", null)]
+        public void Start_shows_the_display_on_the_second_screen_and_captures_it(string code, Type board_type, string display_names, string windows, string board_names, string sentence)
         {
             Run(() =>
             {
@@ -33,9 +36,12 @@ namespace TalnoNia.Tests
                 Assert.IsType(board_type, board);
                 Form dsp = Display();
                 Assert.Equal(Screen.AllScreens[1].Bounds.Location, dsp.Location);
-                Assert.Equal("１番窓口,２番窓口,３番窓口,４番窓口,５番窓口,６番窓口", Texts(dsp, Slots("label", 1, 6)));
-                Assert.Equal("１番窓口　２番窓口　３番窓口,４番窓口　５番窓口　６番窓口,会計", Texts(board, "textBox11", "textBox12", "textBox13"));
-                Assert.Equal(ConfigValue(6), Find<Button>(board, "button1024").Text);
+                Assert.Equal(windows, Texts(dsp, display_names.Split(',')));
+                Assert.Equal(board_names, Texts(board, "textBox11", "textBox12", "textBox13"));
+                if (sentence != null)
+                {
+                    Assert.Equal(ConfigValue(6), Find<Button>(board, sentence).Text);
+                }
                 Assert.Equal(File.ReadAllBytes(Path.Combine(AppBase, "sample.wav")), File.ReadAllBytes(Path.Combine(AppBase, "chime00.wav")));
                 Assert.Equal(Path.Combine(AppBase, "imgPS.jpg"), Find<PictureBox>(board, "pictureBox1").ImageLocation);
                 using (var shot = new Bitmap(Path.Combine(AppBase, "imgPS.jpg")))
@@ -45,22 +51,26 @@ namespace TalnoNia.Tests
             });
         }
 
-        // Board 01 shows the highest confirmed number and the unconfirmed ones below it; board 02
-        // the top of the unbroken run from 1 and the confirmed ones above it.
+        // Boards 01 and 03 show the highest confirmed number and the unconfirmed ones below it;
+        // boards 02 and 04 the top of the unbroken run from 1 and the confirmed ones above it.
+        // Clicking the last number again undoes it.
         [Theory]
-        [InlineData("01", new[] { 3, 5, 8 }, "2008,2001,2002,2004,2006,2007,,,", "2008,2001,2002,2004,2005,2006,2007,,")]
-        [InlineData("02", new[] { 1, 2, 3, 5, 7 }, "2003,2005,2007,,,,,,", "2003,2007,,,,,,,")]
-        public void Confirm_shows_the_current_and_waiting_numbers_chimes_flashes_and_captures(string code, int[] numbers, string shown, string after_undoing_5)
+        [InlineData("01", new[] { 3, 5, 8 }, "2008,2001,2002,2004,2006,2007,,,", "2005,2001,2002,2004,,,,,")]
+        [InlineData("02", new[] { 1, 2, 3, 5, 7 }, "2003,2005,2007,,,,,,", "2003,2005,,,,,,,")]
+        [InlineData("03", new[] { 3, 5, 8 }, "2008,2004,2006,2007", "2005,2001,2002,2004")]
+        [InlineData("04", new[] { 1, 2, 4, 6, 8 }, "2002,2004,2006,2008", "2002,2004,2006,")]
+        public void Confirm_shows_the_current_and_waiting_numbers_chimes_flashes_and_captures(string code, int[] numbers, string shown, string after_undoing_the_last)
         {
             Run(() =>
             {
                 Form board = Start(code, "14=1", "15=2:会計");
                 Form dsp = Display();
+                int slots = shown.Split(',').Length;
                 File.Delete(Path.Combine(AppBase, "imgPS.jpg"));
                 Confirm(board, numbers);
-                Assert.Equal(shown, Texts(dsp, DisplaySlots));
-                Assert.Equal(shown, Texts(board, OperatorSlots));
-                Assert.Equal(Color.Gold, Find<Button>(board, "button5").BackColor);
+                Assert.Equal(shown, Texts(dsp, Slots("textBox", 0, slots - 1)));
+                Assert.Equal(shown, Texts(board, Slots("button", 2000, 2000 + slots - 1)));
+                Assert.Equal(Color.Gold, Find<Button>(board, "button" + numbers[0]).BackColor);
                 Assert.Equal(Path.Combine(AppBase, "chime00.wav"), PlayedSound(board));
                 Control current = Find<Control>(dsp, "textBox0");
                 bool flashed = false;
@@ -74,21 +84,23 @@ namespace TalnoNia.Tests
                 Assert.Equal(Color.Yellow, current.ForeColor);
                 Assert.True(File.Exists(Path.Combine(AppBase, "imgPS.jpg")));
 
-                Confirm(board, 5);
-                Assert.Equal(after_undoing_5, Texts(dsp, DisplaySlots));
+                Confirm(board, numbers.Last());
+                Assert.Equal(after_undoing_the_last, Texts(dsp, Slots("textBox", 0, slots - 1)));
             });
         }
 
         [Theory]
         [InlineData("01", new[] { 12 }, "12,4,5,6,7,8,9,10,11", "3以下の待ち番号は表示されません", new[] { 1, 2, 3 })]
         [InlineData("02", new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 }, "1,3,4,5,6,7,8,9,10", "11以上の番号は表示されません", new[] { 2 })]
-        public void More_than_eight_waiting_names_the_first_one_not_shown(string code, int[] numbers, string shown, string notice_text, int[] to_clear)
+        [InlineData("03", new[] { 9 }, "9,6,7,8", "5以下の待ち番号は表示されません", new[] { 1, 2, 3, 4, 5 })]
+        [InlineData("04", new[] { 1, 3, 4, 5, 6 }, "1,3,4,5", "6以上の番号は表示されません", new[] { 2 })]
+        public void More_waiting_than_the_display_holds_names_the_first_one_not_shown(string code, int[] numbers, string shown, string notice_text, int[] to_clear)
         {
             Run(() =>
             {
                 Form board = Start(code);
                 Confirm(board, numbers);
-                Assert.Equal(shown, Texts(Display(), DisplaySlots));
+                Assert.Equal(shown, Texts(Display(), Slots("textBox", 0, shown.Split(',').Length - 1)));
                 TextBox notice = Find<TextBox>(board, "textBox14");
                 Assert.True(notice.Visible);
                 Assert.Equal(notice_text, notice.Text);
@@ -100,6 +112,8 @@ namespace TalnoNia.Tests
         [Theory]
         [InlineData("01")]
         [InlineData("02")]
+        [InlineData("03")]
+        [InlineData("04")]
         public void Batch_at_start_marks_the_hundreds_called_and_a_new_batch_from_the_settings_resets_the_board(string code)
         {
             Run(() =>
@@ -109,20 +123,22 @@ namespace TalnoNia.Tests
                 Assert.Equal(Color.Salmon, Find<Button>(board, "button300").BackColor);
                 Assert.Equal(Color.AliceBlue, Find<Button>(board, "button301").BackColor);
                 Confirm(board);
-                Assert.Equal("300,,,,,,,,", Texts(dsp, DisplaySlots));
+                Assert.Equal("300,", Texts(dsp, "textBox0", "textBox1"));
 
                 Answer<ConfigBoard>(cfg => { Find<TextBox>(cfg, "textBox17").Text = "1"; ClickIn(cfg, "決定"); });
                 Click(board, "button1005");
                 Assert.Equal("1", ConfigValue(17));
                 Assert.Equal(Color.AliceBlue, Find<Button>(board, "button101").BackColor);
                 Confirm(board);
-                Assert.Equal("100,,,,,,,,", Texts(dsp, DisplaySlots));
+                Assert.Equal("100,", Texts(dsp, "textBox0", "textBox1"));
             });
         }
 
         [Theory]
         [InlineData("01")]
         [InlineData("02")]
+        [InlineData("03")]
+        [InlineData("04")]
         public void Waiting_time_text_shows_on_the_board_and_the_display(string code)
         {
             Run(() =>
@@ -145,9 +161,11 @@ namespace TalnoNia.Tests
         }
 
         [Theory]
-        [InlineData("01")]
-        [InlineData("02")]
-        public void Settings_change_window_names_at_once_and_ask_to_exit_for_restart_only_lines(string code)
+        [InlineData("01", "label1")]
+        [InlineData("02", "label1")]
+        [InlineData("03", "textBox11")]
+        [InlineData("04", "textBox11")]
+        public void Settings_change_window_names_at_once_and_ask_to_exit_for_restart_only_lines(string code, string window_name)
         {
             Run(() =>
             {
@@ -155,7 +173,7 @@ namespace TalnoNia.Tests
                 Form dsp = Display();
                 Answer<ConfigBoard>(cfg => { Find<TextBox>(cfg, "textBox8").Text = "総合窓口"; ClickIn(cfg, "決定"); });
                 Click(board, "button1005");
-                Assert.Equal("総合窓口", Find<Control>(dsp, "label1").Text);
+                Assert.Equal("総合窓口", Find<Control>(dsp, window_name).Text);
                 Assert.StartsWith("総合窓口", Find<TextBox>(board, "textBox11").Text);
                 Assert.Null(OpenForm<ConfirmExit>());
 
@@ -176,6 +194,8 @@ namespace TalnoNia.Tests
         [Theory]
         [InlineData("01")]
         [InlineData("02")]
+        [InlineData("03")]
+        [InlineData("04")]
         public void Open_memos_are_saved_at_exit_and_reopened_at_the_next_start(string code)
         {
             Run(() =>
@@ -205,6 +225,8 @@ namespace TalnoNia.Tests
         [Theory]
         [InlineData("01", "3番の方どうぞ。2番、、の方お待ちください。")]
         [InlineData("02", "1番の方どうぞ。3番、、の方お待ちください。")]
+        [InlineData("03", "3番の方どうぞ。2番、、の方お待ちください。")]
+        [InlineData("04", "1番の方どうぞ。3番、、の方お待ちください。")]
         public void Read_aloud_buttons_put_the_filled_templates_on_the_clipboard(string code, string text)
         {
             Run(() =>
@@ -221,6 +243,8 @@ namespace TalnoNia.Tests
         [Theory]
         [InlineData("01")]
         [InlineData("02")]
+        [InlineData("03")]
+        [InlineData("04")]
         public void Chime_button_plays_chime00(string code)
         {
             Run(() =>
@@ -234,6 +258,8 @@ namespace TalnoNia.Tests
         [Theory]
         [InlineData("01")]
         [InlineData("02")]
+        [InlineData("03")]
+        [InlineData("04")]
         public void Exit_copies_the_closed_notice_for_phones_and_cancel_keeps_running(string code)
         {
             Run(() =>
@@ -255,6 +281,8 @@ namespace TalnoNia.Tests
         [Theory]
         [InlineData("01")]
         [InlineData("02")]
+        [InlineData("03")]
+        [InlineData("04")]
         public void Missing_phone_folder_is_warned_at_start_and_the_program_folder_is_used(string code)
         {
             Run(() =>

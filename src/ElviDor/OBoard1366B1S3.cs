@@ -4,8 +4,8 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Media;
 using System.Windows.Forms;
-using BeldeTorPLUS260G11;
-using ElviDor4;
+using KenKenTyuPLUS260G11;
+using KenKenTyuPLUS260E4;
 
 namespace ElviDor
 {
@@ -30,8 +30,11 @@ namespace ElviDor
 
         int[] mdata = new int[21];
         string[] mText = new string[7];
-        public ElviDor4.FormMemo1 fm1 = null;
-        public ElviDor4.FormMemo2 fm2 = null;
+        public KenKenTyuPLUS260E4.FormMemo1 fm1 = null;
+        public KenKenTyuPLUS260E4.FormMemo2 fm2 = null;
+        private int resolution, origi_reso, mot_Comb3, mot_Comb9, mot_Comb10, NumBlink, diff, blin, BLKcounter, d_MAX_num, Comb01, overNUM;
+        private float fSize1, fSize2;
+        private string up_path, Form_Color, bouYoTXT1, bouYoTXT2, update_time, reStart_value, resultExit, yomi01, yomi02;
         private System.ComponentModel.IContainer components = null;
 
         public OBoard1366B1S3()
@@ -841,7 +844,7 @@ namespace ElviDor
         {
             if (fm1 == null || fm1.IsDisposed)
             {
-                fm1 = new ElviDor4.FormMemo1();
+                fm1 = new KenKenTyuPLUS260E4.FormMemo1();
                 fm1.Left = mdata[1];
                 fm1.Top = mdata[2];
                 fm1.StartPosition = FormStartPosition.Manual;
@@ -883,7 +886,7 @@ namespace ElviDor
         {
             if (fm2 == null || fm2.IsDisposed)
             {
-                fm2 = new ElviDor4.FormMemo2();
+                fm2 = new KenKenTyuPLUS260E4.FormMemo2();
                 fm2.Left = mdata[11];
                 fm2.Top = mdata[12];
                 fm2.StartPosition = FormStartPosition.Manual;

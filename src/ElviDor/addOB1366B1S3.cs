@@ -31,9 +31,12 @@ namespace ElviDor
         private System.Media.SoundPlayer player = null;
 
         //メモフォーム
-        public ElviDor4.FormMemo1 fm1 = null;
-        public ElviDor4.FormMemo2 fm2 = null;
+        public KenKenTyuPLUS260E4.FormMemo1 fm1 = null;
+        public KenKenTyuPLUS260E4.FormMemo2 fm2 = null;
 
+        private int resolution, origi_reso, mot_Comb3, mot_Comb9, mot_Comb10, NumBlink, diff, blin, BLKcounter, Break_num, comb01;
+        private float fSize1, fSize2;
+        private string up_path, Form_Color, bouYoTXT1, bouYoTXT2, update_time, reStart_value, resultExit, yomi01, yomi02;
         private System.ComponentModel.IContainer components = null;
 
         public addOB1366B1S3()
@@ -133,7 +136,7 @@ namespace ElviDor
                     this.ActiveControl = Button1001;
 
                     //保存フォルダが存在しない場合の警告
-                    RenbeViaTyuPLUS260G11.CheckMessage cm11 = new RenbeViaTyuPLUS260G11.CheckMessage();
+                    KenKenTyuPLUS260G11.CheckMessage cm11 = new KenKenTyuPLUS260G11.CheckMessage();
 
                     cm11.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
 
@@ -682,7 +685,7 @@ namespace ElviDor
                         Button1001.Focus();
 
                         //保存できない場合の警告
-                        RenbeViaTyuPLUS260G11.CheckMessage cm11 = new RenbeViaTyuPLUS260G11.CheckMessage();
+                        KenKenTyuPLUS260G11.CheckMessage cm11 = new KenKenTyuPLUS260G11.CheckMessage();
 
                         cm11.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
 
@@ -723,7 +726,7 @@ namespace ElviDor
                     {
                         Button1001.Focus();
 
-                        RenbeViaTyuPLUS260G11.CheckMessage cm11 = new RenbeViaTyuPLUS260G11.CheckMessage();
+                        KenKenTyuPLUS260G11.CheckMessage cm11 = new KenKenTyuPLUS260G11.CheckMessage();
                         cm11.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
                         var result = cm11.ShowDialog(this);
                     }
@@ -933,7 +936,7 @@ namespace ElviDor
             if (fm1 == null || fm1.IsDisposed)
             {
                 //インスタンスを作成する
-                fm1 = new ElviDor4.FormMemo1();
+                fm1 = new KenKenTyuPLUS260E4.FormMemo1();
 
                 //左位置
                 fm1.Left = mdata[1];
@@ -987,7 +990,7 @@ namespace ElviDor
             if (fm2 == null || fm2.IsDisposed)
             {
                 //インスタンスを作成する
-                fm2 = new ElviDor4.FormMemo2();
+                fm2 = new KenKenTyuPLUS260E4.FormMemo2();
 
                 //左位置
                 fm2.Left = mdata[11];

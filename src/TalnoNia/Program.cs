@@ -29,6 +29,10 @@ namespace TalnoNia
             {
                 case "02":
                     return new addOperationBoard();
+                case "03":
+                    return new ElviDor.OBoard1366B1S3();
+                case "04":
+                    return new ElviDor.addOB1366B1S3();
                 default:
                     return new OperationBoard1366();
             }
