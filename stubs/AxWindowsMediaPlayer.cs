@@ -1,7 +1,8 @@
 // Stand-in for the Windows Media Player ActiveX control (AxWMPLib / WMPLib), which needs COM and
 // does not exist under Mono. It decodes nothing: it keeps the play state the boards drive, raises
-// PlayStateChange when that state really changes, treats each clip as lasting a few seconds while
-// playing and then reports its end, and draws the current file name so a screenshot shows the clip.
+// PlayStateChange when that state really changes (never from inside a handler of its own event),
+// treats each clip as lasting a few seconds while playing and then reports its end, and draws the
+// current file name so a screenshot shows the clip.
 using System;
 using System.Drawing;
 using System.IO;
@@ -111,7 +112,8 @@ namespace AxWMPLib
             playState = state;
             clipTimer.Enabled = state == WMPLib.WMPPlayState.wmppsPlaying && url != "";
             Invalidate();
-            // A change made by a handler while the event is being raised is kept but not raised.
+            // A change made by a handler is not raised from inside it: once the handler returns,
+            // the state it left is raised if it differs from the one just raised.
             if (raising)
             {
                 return;
@@ -119,7 +121,13 @@ namespace AxWMPLib
             raising = true;
             try
             {
-                PlayStateChange?.Invoke(this, new _WMPOCXEvents_PlayStateChangeEvent((int)state));
+                WMPLib.WMPPlayState raised;
+                do
+                {
+                    raised = playState;
+                    PlayStateChange?.Invoke(this, new _WMPOCXEvents_PlayStateChangeEvent((int)raised));
+                }
+                while (playState != raised);
             }
             finally
             {

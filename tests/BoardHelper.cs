@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Media;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -160,6 +162,13 @@ namespace TalnoNia.Tests
         public static string Texts(Form form, params string[] names)
         {
             return string.Join(",", names.Select(n => Find<Control>(form, n).Text));
+        }
+
+        /// <summary>The file of the board's last chime.</summary>
+        public static string PlayedSound(Form board)
+        {
+            var player = (SoundPlayer)board.GetType().GetField("player", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(board);
+            return player?.SoundLocation;
         }
 
         public static string[] Slots(string prefix, int from, int to)

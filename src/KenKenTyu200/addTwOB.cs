@@ -53,6 +53,10 @@ namespace KenKenTyu200
         System.Media.SoundPlayer player = null;
         public FormMemo1 fm1 = null;
         public FormMemo2 fm2 = null;
+        int mot_Comb3, mot_Comb4, mot_Comb9, mot_Comb10, NumBlink, resolution, origi_reso;
+        int u_diff, d_diff, u_blin, u_BLKcounter, u_Break_num, d_Break_num, comb1, comb2, overNum;
+        string Form_Color, bouYoTXT1, bouYoTXT2, up_path, update_time, reStart_value, str_overNum;
+        float fSize1, fSize2;
         private System.ComponentModel.IContainer components = null;
 
         public addTwOB()
@@ -677,7 +681,7 @@ namespace KenKenTyu200
             // pending box shows the next thousand. Example: a digit of 2 gives 3000.
             if (u_Break_num == 0 && bTN[1000] == 1)
             {
-                for (int i = 1; i <= 8; i++)
+                for (int i = 1; i <= 9; i++)
                 {
                     skak_tfl[i] = 10001;
                 }
@@ -1215,6 +1219,144 @@ namespace KenKenTyu200
                     Primary_Num_Capture();
                 }
 
+            }
+        }
+
+        /// <summary>
+        /// 決定　両方の番号群の印を確定して表示を更新する。どちらかが変わっていれば、チャイム、点滅、画面の保存
+        /// </summary>
+        private void Button3001_Click(object sender, EventArgs e)
+        {
+            u_decision_btn_Flag();
+            d_decision_btn_Flag();
+            u_blink_off();
+            koushinTIME();
+            u_set_max();
+            u_set_wait();
+            d_set_max();
+            d_set_wait();
+            operat_moji();
+            if (u_diff == 1 || d_diff == 1)
+            {
+                timer4.Start();
+                PlaySound();
+                timer3.Enabled = true;
+                u_BLKcounter = NumBlink * 2;
+            }
+            u_diff = 0;
+            d_diff = 0;
+        }
+
+        // メモ１を開く　閉じた後に開くと既定の位置と色になる
+        private void button2005_Click(object sender, EventArgs e)
+        {
+            if ((fm1 == null) || (fm1.IsDisposed))
+            {
+                fm1 = new FormMemo1();
+                fm1.Left = mdata[1];
+                fm1.Top = mdata[2];
+                fm1.StartPosition = FormStartPosition.Manual;
+                fm1.Width = mdata[3];
+                fm1.Height = mdata[4];
+                fm1.textBox1.BackColor = Color.FromArgb(mdata[5], mdata[6], mdata[7]);
+                fm1.textBox1.ForeColor = Color.FromArgb(mdata[8], mdata[9], mdata[10]);
+                fm1.textBox1.Font = new Font(mText[2], fSize1);
+                fm1.textBox1.Text = mText[3];
+                fm1.Show();
+                if (mText[1] == "closed")
+                { fm1.textBox1.Text = ""; }
+
+                mText[1] = "closed";
+                mdata[1] = 460;
+                mdata[2] = 0;
+                mdata[3] = 300;
+                mdata[4] = 120;
+                mdata[5] = 255;
+                mdata[6] = 255;
+                mdata[7] = 128;
+                mdata[8] = 0;
+                mdata[9] = 0;
+                mdata[10] = 0;
+                fSize1 = (float)18.0;
+                mText[2] = "Yu Gothic UI";
+            }
+        }
+
+        // メモ２を開く
+        private void button2004_Click(object sender, EventArgs e)
+        {
+            if ((fm2 == null) || (fm2.IsDisposed))
+            {
+                fm2 = new FormMemo2();
+                fm2.Left = mdata[11];
+                fm2.Top = mdata[12];
+                fm2.StartPosition = FormStartPosition.Manual;
+                fm2.Width = mdata[13];
+                fm2.Height = mdata[14];
+                fm2.textBox1.BackColor = Color.FromArgb(mdata[15], mdata[16], mdata[17]);
+                fm2.textBox1.ForeColor = Color.FromArgb(mdata[18], mdata[19], mdata[20]);
+                fm2.textBox1.Font = new Font(mText[5], fSize2);
+                fm2.textBox1.Text = mText[6];
+                fm2.Show();
+                if (mText[4] == "closed")
+                { fm2.textBox1.Text = ""; }
+
+                mText[4] = "closed";
+                mdata[11] = 800;
+                mdata[12] = 0;
+                mdata[13] = 300;
+                mdata[14] = 120;
+                mdata[15] = 255;
+                mdata[16] = 192;
+                mdata[17] = 255;
+                mdata[18] = 0;
+                mdata[19] = 0;
+                mdata[20] = 0;
+                fSize2 = (float)18.0;
+                mText[5] = "Yu Gothic UI";
+            }
+        }
+
+        private void Secondary_Num_Capture()
+        {
+            Num_Capture(Screen.AllScreens[1]);
+        }
+
+        private void Primary_Num_Capture()
+        {
+            Num_Capture(Screen.AllScreens[0]);
+        }
+
+        /// <summary>
+        /// 表示画面を imgPS.jpg に保存して pictureBox1 に出す。スマホ通知ありなら up_path の番号案内.jpg にも保存する
+        /// </summary>
+        private void Num_Capture(Screen targetDisplay)
+        {
+            using (var spBitmap = new Bitmap(targetDisplay.Bounds.Width, targetDisplay.Bounds.Height))
+            {
+                using (var g = Graphics.FromImage(spBitmap))
+                {
+                    g.CopyFromScreen(targetDisplay.Bounds.Location, new Point(0, 0), spBitmap.Size);
+                }
+                string appdir = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+                string d_path = System.IO.Path.Combine(appdir, "imgPS.jpg");
+                spBitmap.Save(d_path, System.Drawing.Imaging.ImageFormat.Jpeg);
+                pictureBox1.ImageLocation = d_path;
+
+                if (mot_Comb10 == 1)
+                {
+                    try
+                    {
+                        spBitmap.Save(System.IO.Path.Combine(up_path, "番号案内.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                    }
+                    catch (Exception)
+                    {
+                        Button3001.Focus();
+                        var ihf = new CheckMessage();
+                        ihf.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                        ihf.ShowDialog(this);
+                    }
+                }
             }
         }
 

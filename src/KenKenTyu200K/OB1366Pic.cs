@@ -33,6 +33,12 @@ namespace KenKenTyu200K
         public FormMemo1 fm1 = null;
         public FormMemo2 fm2 = null;
 
+        private int mot_Comb3, mot_Comb7, mot_Comb8, mot_Comb9, mot_Comb10, NumBlink, resolution, origi_reso;
+        private int playSEC, MaxFiles, Conti, diff, blin, BLKcounter, comb1, d_MAX_num, overNUM;
+        private float fSize1, fSize2;
+        private string Form_Color, picName, picPath, basePath, temp_picName, picSEC, DSPpicName, DSPpicSEC;
+        private string up_path, bouYoTXT1, bouYoTXT2, update_time, reStart_value, resultExit, yomi01, yomi02;
+
         private System.ComponentModel.IContainer components = null;
 
         public OB1366Pic()

@@ -34,6 +34,12 @@ namespace KenKenTyu200K
         public FormMemo1 fm1 = null;            //メモ1
         public FormMemo2 fm2 = null;            //メモ2
 
+        private int mot_Comb3, mot_Comb7, mot_Comb8, mot_Comb9, mot_Comb10, NumBlink, resolution, origi_reso;
+        private int playSEC, MaxFiles, Conti, diff, blin, BLKcounter, comb1, Break_num, overNum;
+        private float fSize1, fSize2;
+        private string Form_Color, picName, picPath, basePath, temp_picName, picSEC, DSPpicName, DSPpicSEC;
+        private string up_path, bouYoTXT1, bouYoTXT2, update_time, reStart_value, resultExit, yomi01, yomi02, str_overNum;
+
         private System.ComponentModel.IContainer components = null;
 
         public addOB1366Pic()

@@ -61,6 +61,11 @@ namespace KenKenTyuLight150A
        /// </summary>
        System.Windows.Forms.Control[] ControlName = new System.Windows.Forms.Control[10];
 
+        private int BLKcounter, MP4_NUM, NumBlink, blin, comb1, diff, mot_Comb3, mot_Comb9, mot_Comb10, nowPlayNum, origi_reso, resolution, d_MAX_num, overNUM;
+        private string[] playList;
+        private float fSize1, fSize2;
+        private string Form_Color, bouYoTXT1, bouYoTXT2, reStart_value, resultExit, up_path, update_time, yomi01, yomi02;
+
         private System.ComponentModel.IContainer components = null;
 
         public OB1366Video()

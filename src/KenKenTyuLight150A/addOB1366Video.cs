@@ -45,6 +45,11 @@ namespace KenKenTyuLight150A
         public FormMemo1 fm1 = null;
         public FormMemo2 fm2 = null;
 
+        private int BLKcounter, MP4_NUM, NumBlink, blin, comb1, diff, mot_Comb3, mot_Comb9, mot_Comb10, nowPlayNum, origi_reso, resolution, Break_num, overNum;
+        private string[] playList;
+        private float fSize1, fSize2;
+        private string Form_Color, bouYoTXT1, bouYoTXT2, reStart_value, resultExit, up_path, update_time, yomi01, yomi02, str_overNum;
+
         private System.ComponentModel.IContainer components = null;
 
         public addOB1366Video()

@@ -33,6 +33,16 @@ namespace TalnoNia
                     return new ElviDor.OBoard1366B1S3();
                 case "04":
                     return new ElviDor.addOB1366B1S3();
+                case "05":
+                    return new KenKenTyu200K.OB1366Pic();
+                case "06":
+                    return new KenKenTyu200K.addOB1366Pic();
+                case "07":
+                    return new KenKenTyuLight150A.OB1366Video();
+                case "08":
+                    return new KenKenTyuLight150A.addOB1366Video();
+                case "09":
+                    return new KenKenTyu200.addTwOB();
                 default:
                     return new OperationBoard1366();
             }
