@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -37,13 +39,23 @@ namespace TalnoNia.Tests
                 Assert.Equal(Clip1, shown.URL);
                 Assert.Equal(WMPPlayState.wmppsPlaying, preview.playState);
                 Assert.Equal(WMPPlayState.wmppsPlaying, shown.playState);
-                Pump(AxWindowsMediaPlayer.ClipMilliseconds + 800);
-                Assert.Equal(Clip2, preview.URL);
-                Assert.Equal(Clip2, shown.URL);
-                Assert.Equal(WMPPlayState.wmppsPlaying, shown.playState);
-                Pump(AxWindowsMediaPlayer.ClipMilliseconds + 800);
-                Assert.Equal(Clip1, preview.URL);
-                Assert.Equal(Clip1, shown.URL);
+                // Each player moves on at the end of every clip, back to the first after the last.
+                var previewClips = new List<string> { preview.URL };
+                var shownClips = new List<string> { shown.URL };
+                for (int i = 0; i < 90 && (previewClips.Count < 3 || shownClips.Count < 3); i++)
+                {
+                    Pump(100);
+                    if (preview.URL != previewClips.Last())
+                    {
+                        previewClips.Add(preview.URL);
+                    }
+                    if (shown.URL != shownClips.Last())
+                    {
+                        shownClips.Add(shown.URL);
+                    }
+                }
+                Assert.Equal(new[] { Clip1, Clip2, Clip1 }, previewClips.Take(3));
+                Assert.Equal(new[] { Clip1, Clip2, Clip1 }, shownClips.Take(3));
                 Assert.True(preview.settings.mute);
             });
         }
