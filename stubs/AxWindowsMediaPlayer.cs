@@ -37,17 +37,17 @@ namespace AxWMPLib
 
     public class AxWindowsMediaPlayer : Control
     {
-        public class Settings
+        public class PlayerSettings
         {
             public bool autoStart = true;
             public bool mute;
         }
 
-        public class Controls
+        public class PlayerControls
         {
             private readonly AxWindowsMediaPlayer owner;
 
-            internal Controls(AxWindowsMediaPlayer owner)
+            internal PlayerControls(AxWindowsMediaPlayer owner)
             {
                 this.owner = owner;
             }
@@ -70,8 +70,8 @@ namespace AxWMPLib
         private string url = "";
         private bool raising;
 
-        public Settings settings { get; } = new Settings();
-        public Controls Ctlcontrols { get; }
+        public PlayerSettings settings { get; } = new PlayerSettings();
+        public PlayerControls Ctlcontrols { get; }
         public WMPLib.WMPPlayState playState { get; private set; } = WMPLib.WMPPlayState.wmppsUndefined;
         public bool stretchToFit { get; set; }
         public string uiMode { get; set; } = "full";
@@ -82,7 +82,7 @@ namespace AxWMPLib
 
         public AxWindowsMediaPlayer()
         {
-            Ctlcontrols = new Controls(this);
+            Ctlcontrols = new PlayerControls(this);
             BackColor = Color.Black;
             ForeColor = Color.White;
             clipTimer.Interval = ClipMilliseconds;
