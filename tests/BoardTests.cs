@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using KenKenTyuPLUS260E4;
 using KenKenTyuPLUS260G;
@@ -56,6 +57,21 @@ namespace TalnoNia.Tests
                 {
                     Assert.Equal(Screen.AllScreens[1].Bounds.Size, shot.Size);
                 }
+            });
+        }
+
+        [Theory]
+        [InlineData("06")]
+        [InlineData("08")]
+        public void A_settings_file_with_a_35th_line_still_starts_the_board(string code)
+        {
+            Run(() =>
+            {
+                WriteConfig("1=" + code);
+                File.AppendAllLines(ConfigPath, new[] { "Spare_L035:0" }, Encoding.UTF8);
+                Program.CreateBoard().Show();
+                Pump(1500);
+                Assert.Equal(Window6, Texts(Display(), Names6.Split(',')));
             });
         }
 

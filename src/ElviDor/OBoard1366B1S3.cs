@@ -187,14 +187,16 @@ namespace ElviDor
             // Each line is stored from index 1, so the file may hold at most 35 lines before
             // main_line overflows; every line needs at least 11 characters, as the first 11 are
             // dropped as a label and only the remainder is used as the setting value.
-            StreamReader sr = new StreamReader(file); // ファイルを開く
-            while ((line = sr.ReadLine()) != null) //データの読み込み
+            using (StreamReader sr = new StreamReader(file)) // ファイルを開く
             {
-                main_line[i] = line;
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
+                while ((line = sr.ReadLine()) != null) //データの読み込み
+                {
+                    main_line[i] = line;
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
+                sr.Close();
             }
-            sr.Close();
         }
 
         private void main_readdataSet()
@@ -270,11 +272,11 @@ namespace ElviDor
             // uses the values just loaded.
             if (mText[1] == "opened")
             {
-                button1015.PerformClick();
+                button1015_Click(button1015, EventArgs.Empty);
             }
             if (mText[4] == "opened")
             {
-                button1016.PerformClick();
+                button1016_Click(button1016, EventArgs.Empty);
             }
         }
 

@@ -11,7 +11,7 @@ namespace ElviDor
     public partial class addOB1366B1S3 : Form
     {
         //表示する番号等の文字列型
-        private string[] main_line = new string[36];
+        private string[] main_line = new string[37]; // 35 lines from index 1, and the null that ends the read
         private string[] main_subline = new string[36];
         private string[] d_Display_c = new string[5];
         private string[] ST_number = new string[3];
@@ -827,17 +827,19 @@ namespace ElviDor
 
             int counter = 1;
 
-            StreamReader sr = new StreamReader(strPath);
-            // Line N of the ini file goes to index N, and the first 11 characters of each line are
-            // dropped as a label. The arrays hold 36 entries, so a file longer than 35 lines
-            // overflows them.
-            while ((main_line[counter] = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(strPath))
             {
-                main_subline[counter] = main_line[counter].Substring(11);
-                counter = counter + 1;
-            }
+                // Line N of the ini file goes to index N, and the first 11 characters of each line
+                // are dropped as a label. main_line has one entry more, for the null that ends the
+                // read, so a file longer than 35 lines overflows them.
+                while ((main_line[counter] = sr.ReadLine()) != null)
+                {
+                    main_subline[counter] = main_line[counter].Substring(11);
+                    counter = counter + 1;
+                }
 
-            sr.Close();
+                sr.Close();
+            }
         }
 
         private void main_readdataSet()
@@ -921,12 +923,12 @@ namespace ElviDor
             {
                 // Memos are reopened only if their saved state is "opened". The handler reads
                 // mdata and mText before they are reset to defaults.
-                button1015.PerformClick();
+                button1015_Click(button1015, EventArgs.Empty);
             }
 
             if (mText[4] == "opened")
             {
-                button1016.PerformClick();
+                button1016_Click(button1016, EventArgs.Empty);
             }
         }
 

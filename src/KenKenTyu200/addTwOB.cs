@@ -28,7 +28,7 @@ namespace KenKenTyu200
         string[] u_Display_c = new string[9 + 1];
         string[] d_Display_c = new string[9 + 1];
         string[] ST_number = new string[4 + 1];
-        string[] main_line = new string[35 + 1];
+        string[] main_line = new string[35 + 2]; // 35 lines from index 1, and the null that ends the read
         string[] main_subline = new string[35 + 1];
         /// <summary>
         /// Copies of the previous display values, taken by the set_max and set_wait methods just
@@ -304,14 +304,15 @@ namespace KenKenTyu200
             fileName = System.IO.Path.Combine(appdir, "configPLUS260H.ini");
             int i = 1;
 
-            StreamReader l03 = new StreamReader(fileName);
-
-            while ((main_line[i] = l03.ReadLine()) != null)
+            using (StreamReader l03 = new StreamReader(fileName))
             {
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
+                while ((main_line[i] = l03.ReadLine()) != null)
+                {
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
+                l03.Close();
             }
-            l03.Close();
         }
 
         private void main_readdataSet()
@@ -392,13 +393,13 @@ namespace KenKenTyu200
             mText[6] = main_subline[31].Substring(0);
             mText[6] = mText[6].Replace("$|", "\r\n");
             
-            // "opened" means the memo was open when last saved, so it is reopened by simulating
-            // the button click.
+            // "opened" means the memo was open when last saved, so it is reopened by calling the
+            // button's handler (a PerformClick here, before the form is visible, does nothing).
             if (mText[1] == "opened")
-            { button2005.PerformClick(); }
+            { button2005_Click(button2005, EventArgs.Empty); }
 
             if (mText[4] == "opened")
-            { button2004.PerformClick(); }
+            { button2004_Click(button2004, EventArgs.Empty); }
         }
 
         private void webBrows_set()

@@ -16,7 +16,7 @@ namespace KenKenTyu200K
         string[] files = new string[0];
         string[] d_Display_c = new string[10];
 
-        string[] main_line = new string[36];
+        string[] main_line = new string[37]; // 35 lines from index 1, and the null that ends the read
         string[] main_subline = new string[36];
         string[] ST_number = new string[3];
         string[] BF_Display_c = new string[10];
@@ -299,19 +299,20 @@ namespace KenKenTyu200K
             string main_path = System.IO.Path.Combine(appData, "configPLUS260H.ini");
 
             int i = 1;
-            System.IO.StreamReader fileReader = new System.IO.StreamReader(main_path);
-
-            // ReadLine leaves main_line[i] null at end of file, which ends the loop; index 0 is
-            // never filled, so the ini's first line lands in main_line[1]. The arrays hold 36
-            // slots, so a file of more than 34 lines overflows.
-            while ((main_line[i] = fileReader.ReadLine()) != null)
+            using (System.IO.StreamReader fileReader = new System.IO.StreamReader(main_path))
             {
-                //12文字目以降の文字を取り出し
-                main_subline[i] = main_line[i].Substring(11);
-                //　次の行を読む時に「i」を１足す
-                i++;
+                // ReadLine leaves main_line[i] null at end of file, which ends the loop; index 0 is
+                // never filled, so the ini's first line lands in main_line[1]. main_line holds 37
+                // slots, one for that null, so a file of more than 35 lines overflows.
+                while ((main_line[i] = fileReader.ReadLine()) != null)
+                {
+                    //12文字目以降の文字を取り出し
+                    main_subline[i] = main_line[i].Substring(11);
+                    //　次の行を読む時に「i」を１足す
+                    i++;
+                }
+                fileReader.Close();
             }
-            fileReader.Close();
         }
 
         private void main_readdataSet()
@@ -445,17 +446,18 @@ namespace KenKenTyu200K
             mText[5] = main_subline[30].Substring(122);
             mText[6] = main_subline[31].Substring(0);
             mText[6] = mText[6].Replace("$|", Environment.NewLine);
-            // PerformClick runs the same path as a manual click, so the window reopens with the
-            // stored geometry before the Click handler resets it to defaults.
+            // The Click handler runs the same path as a manual click, so the window reopens with the
+            // stored geometry before the handler resets it to defaults. It is called directly: a
+            // PerformClick here, before the form is visible, does nothing.
             if (mText[1] == "opened")
             {
                 //　起動状態が記録されていた場合に起動する
-                button1015.PerformClick();
+                button1015_Click(button1015, EventArgs.Empty);
             }
             if (mText[4] == "opened")
             {
                 //　起動状態が記録されていた場合に起動する
-                button1016.PerformClick();
+                button1016_Click(button1016, EventArgs.Empty);
             }
         }
 

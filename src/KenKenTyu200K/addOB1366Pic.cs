@@ -17,7 +17,7 @@ namespace KenKenTyu200K
         private string[] mText = new string[7];      //メモ用
 
         private string[] d_Display_c = new string[10];
-        private string[] main_line = new string[36];
+        private string[] main_line = new string[37]; // 35 lines from index 1, and the null that ends the read
         private string[] main_subline = new string[36];
         private string[] ST_number = new string[3];
         private string[] BF_Display_c = new string[10];
@@ -351,8 +351,8 @@ namespace KenKenTyu200K
 
         /// <summary>
         /// Reads the settings file into main_line and main_subline starting at index 1. Index 1
-        /// matches the setting numbers used elsewhere. The arrays hold 36 entries, so only 35 lines
-        /// fit.
+        /// matches the setting numbers used elsewhere. main_line holds one entry more than main_subline,
+        /// for the null that ends the read, so 35 lines fit.
         /// </summary>
         private void main_textRead()
         {
@@ -364,16 +364,18 @@ namespace KenKenTyu200K
 
             int i;
             i = 1;
-            StreamReader sr = new StreamReader(PATH_MAIN);
-
-            while ((main_line[i] = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(PATH_MAIN))
             {
-                // The first 11 characters of each line are a label and are dropped. A line shorter
-                // than 11 characters makes Substring throw.
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
+
+                while ((main_line[i] = sr.ReadLine()) != null)
+                {
+                    // The first 11 characters of each line are a label and are dropped. A line shorter
+                    // than 11 characters makes Substring throw.
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
+                sr.Close();
             }
-            sr.Close();
         }
 
         private void main_readdataSet()
@@ -538,14 +540,14 @@ namespace KenKenTyu200K
             //メモ作る
             if (mText[1] == "opened")
             {
-                // Memos are reopened through their buttons so they follow the same setup path as a
-                // manual open.
-                button1015.PerformClick();
+                // Memos are reopened through their buttons' handlers so they follow the same setup
+                // path as a manual open (a PerformClick before the form is visible does nothing).
+                button1015_Click(button1015, EventArgs.Empty);
             }
 
             if (mText[4] == "opened")
             {
-                button1016.PerformClick();
+                button1016_Click(button1016, EventArgs.Empty);
             }
         }
 

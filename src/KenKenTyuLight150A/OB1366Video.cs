@@ -42,10 +42,11 @@ namespace KenKenTyuLight150A
         string[] d_Display_c = new string[10];
 
         /// <summary>
-        /// Filled from index 1 by main_textRead, so the settings file can hold at most 35 lines
-        /// before the index runs past the array.
+        /// Filled from index 1 by main_textRead, and the null that ends the read takes one more
+        /// slot, so the settings file can hold at most 35 lines before the index runs past the
+        /// array.
         /// </summary>
-        string[] main_line = new string[36];
+        string[] main_line = new string[37];
         /// <summary>
         /// Holds each settings line with its first 11 characters removed; later code reads fixed
         /// columns of these values.
@@ -395,15 +396,17 @@ namespace KenKenTyuLight150A
             configPHs = Path.Combine(savePath, "configPLUS260H.ini");                               // 設定保存ファイルを読み込む
 
             int kohshin = 1;
-            StreamReader sr = new StreamReader(configPHs);
-            // Reading stops at end of file. kohshin ends one past the last line read.
-            while ((main_line[kohshin] = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(configPHs))
             {
-                // Every line must be at least 11 characters long, or Substring throws.
-                main_subline[kohshin] = main_line[kohshin].Substring(11);
-                kohshin++;
+                // Reading stops at end of file. kohshin ends one past the last line read.
+                while ((main_line[kohshin] = sr.ReadLine()) != null)
+                {
+                    // Every line must be at least 11 characters long, or Substring throws.
+                    main_subline[kohshin] = main_line[kohshin].Substring(11);
+                    kohshin++;
+                }
+                sr.Close();
             }
-            sr.Close();
 
         }
 

@@ -24,7 +24,7 @@ namespace KenKenTyuLight150A
 
         string[] d_Display_c = new string[10];
 
-        string[] main_line = new string[36];
+        string[] main_line = new string[37]; // 35 lines from index 1, and the null that ends the read
         string[] main_subline = new string[36];
 
         string[] ST_number = new string[3];
@@ -388,8 +388,9 @@ namespace KenKenTyuLight150A
 
         /// <summary>
         /// Reads the settings file line by line into slots starting at 1. Only text from column 11
-        /// onward is kept, so every line needs at least 11 characters. The arrays hold 36 entries,
-        /// so the file can have at most 35 lines.
+        /// onward is kept, so every line needs at least 11 characters. main_line holds one entry
+        /// more than main_subline, for the null that ends the read, so the file can have at most
+        /// 35 lines.
         /// </summary>
         void main_textRead()
         {
@@ -399,14 +400,16 @@ namespace KenKenTyuLight150A
             configFileF = Path.Combine(appName, "configPLUS260H.ini");
 
             int i = 1;
-            StreamReader repo = new StreamReader(@configFileF);
-            while ((main_line[i] = repo.ReadLine()) != null)
+            using (StreamReader repo = new StreamReader(@configFileF))
             {
-                main_subline[i] = main_line[i].Substring(11, main_line[i].Length - 11);
-                i++;
-            }
+                while ((main_line[i] = repo.ReadLine()) != null)
+                {
+                    main_subline[i] = main_line[i].Substring(11, main_line[i].Length - 11);
+                    i++;
+                }
 
-            repo.Close();
+                repo.Close();
+            }
 
         }
 

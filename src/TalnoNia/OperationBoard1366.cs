@@ -22,7 +22,7 @@ namespace TalnoNia
 
         private string[] mText = new string[7];
         private string[] d_Display_c = new string[10];
-        private string[] main_line = new string[36];
+        private string[] main_line = new string[37]; // 35 lines from index 1, and the null that ends the read
         private string[] main_subline = new string[36];
         private string[] ST_number = new string[3];
         private string[] BF_Display_c = new string[10];
@@ -208,17 +208,19 @@ namespace TalnoNia
             strPath = Path.Combine(pf_up_path, "configPLUS260H.ini");
 
             int i = 1;
-            StreamReader sr = new StreamReader(strPath);
-            // Lines are stored from index 1, so index 1 is the first line of the file. A file with
-            // 36 or more lines overflows main_line and throws.
-            while ((main_line[i] = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(strPath))
             {
-                // Drops the first 11 characters of every line as a fixed-width key prefix; a line
-                // shorter than 11 characters throws.
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
+                // Lines are stored from index 1, so index 1 is the first line of the file. A file with
+                // 36 or more lines overflows main_subline and throws.
+                while ((main_line[i] = sr.ReadLine()) != null)
+                {
+                    // Drops the first 11 characters of every line as a fixed-width key prefix; a line
+                    // shorter than 11 characters throws.
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
+                sr.Close();
             }
-            sr.Close();
         }
 
         private void main_readdataSet()
@@ -328,12 +330,12 @@ namespace TalnoNia
             // Load so that mdata and mText are filled before the click handler reads them.
             if (mText[1] == "opened")
             {
-                button1015.PerformClick();
+                button1015_Click(button1015, EventArgs.Empty);
             }
 
             if (mText[4] == "opened")
             {
-                button1016.PerformClick();
+                button1016_Click(button1016, EventArgs.Empty);
             }
 
         }

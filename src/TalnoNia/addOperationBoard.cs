@@ -18,7 +18,7 @@ namespace TalnoNia
 
         private string[] mText = new string[7];
         private string[] d_Display_c = new string[10];
-        private string[] main_line = new string[36];
+        private string[] main_line = new string[37]; // 35 lines from index 1, and the null that ends the read
         private string[] main_subline = new string[36];
         private string[] ST_number = new string[3];
         private string[] BF_Display_c = new string[10];
@@ -231,18 +231,20 @@ namespace TalnoNia
 
             int i = 1;
 
-            StreamReader sr = new StreamReader(fileName);
-
-            while ((main_line[i] = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(fileName))
             {
-                // The first 11 characters of each line are a fixed-width key, and only the value
-                // after them is kept.
-                main_subline[i] = main_line[i].Substring(11);
-                i++;
-            }
 
-            //開いたファイルを閉じる
-            sr.Close();
+                while ((main_line[i] = sr.ReadLine()) != null)
+                {
+                    // The first 11 characters of each line are a fixed-width key, and only the value
+                    // after them is kept.
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
+                }
+
+                //開いたファイルを閉じる
+                sr.Close();
+            }
         }
 
         private void main_readdataSet()
@@ -348,12 +350,12 @@ namespace TalnoNia
             // handler.
             if (mText[1] == "opened")
             {
-                button1015.PerformClick();
+                button1015_Click(button1015, EventArgs.Empty);
             }
 
             if (mText[4] == "opened")
             {
-                button1016.PerformClick();
+                button1016_Click(button1016, EventArgs.Empty);
             }
         }
 
