@@ -351,8 +351,8 @@ namespace KenKenTyu200K
 
         /// <summary>
         /// Reads the settings file into main_line and main_subline starting at index 1. Index 1
-        /// matches the setting numbers used elsewhere. main_line holds one entry more than main_subline,
-        /// for the null that ends the read, so 35 lines fit.
+        /// matches the setting numbers used elsewhere. main_line holds one entry more than
+        /// main_subline, for the null that ends the read, so 35 lines fit.
         /// </summary>
         private void main_textRead()
         {
@@ -366,7 +366,6 @@ namespace KenKenTyu200K
             i = 1;
             using (StreamReader sr = new StreamReader(PATH_MAIN))
             {
-
                 while ((main_line[i] = sr.ReadLine()) != null)
                 {
                     // The first 11 characters of each line are a label and are dropped. A line shorter
