@@ -1,479 +1,452 @@
-using System;
-using System.Drawing;
-using System.IO;
-using System.Text;   // Encoding  を使うために追加
-using System.Windows.Forms;
-
 namespace KenKenTyu200K
 {
-    public partial class OB1366Pic : Form
+    partial class OB1366Pic
     {
-        private void button1016_Click(object sender, EventArgs e)
+        #region Windows フォーム デザイナーで生成されたコード
+
+        private void InitializeComponent()
         {
-            if (fm2 == null || fm2.IsDisposed)
+            this.components = new System.ComponentModel.Container();
+            this.TabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.Button1001 = new System.Windows.Forms.Button();
+            this.button1002 = new System.Windows.Forms.Button();
+            this.button1007 = new System.Windows.Forms.Button();
+            this.button1008 = new System.Windows.Forms.Button();
+            this.button1009 = new System.Windows.Forms.Button();
+            this.button1010 = new System.Windows.Forms.Button();
+            this.button1011 = new System.Windows.Forms.Button();
+            this.button1012 = new System.Windows.Forms.Button();
+            this.button1013 = new System.Windows.Forms.Button();
+            this.button1014 = new System.Windows.Forms.Button();
+            this.button1003 = new System.Windows.Forms.Button();
+            this.button1023 = new System.Windows.Forms.Button();
+            this.button1004 = new System.Windows.Forms.Button();
+            this.button1005 = new System.Windows.Forms.Button();
+            this.button1006 = new System.Windows.Forms.Button();
+            this.button1015 = new System.Windows.Forms.Button();
+            this.button1016 = new System.Windows.Forms.Button();
+            this.button1017 = new System.Windows.Forms.Button();
+            this.button1018 = new System.Windows.Forms.Button();
+            this.button2000 = new System.Windows.Forms.Button();
+            this.button2001 = new System.Windows.Forms.Button();
+            this.button2002 = new System.Windows.Forms.Button();
+            this.button2003 = new System.Windows.Forms.Button();
+            this.button2004 = new System.Windows.Forms.Button();
+            this.button2005 = new System.Windows.Forms.Button();
+            this.button2006 = new System.Windows.Forms.Button();
+            this.button2007 = new System.Windows.Forms.Button();
+            this.button2008 = new System.Windows.Forms.Button();
+            this.label0 = new System.Windows.Forms.Label();
+            this.textBox10 = new System.Windows.Forms.TextBox();
+            this.textBox11 = new System.Windows.Forms.TextBox();
+            this.textBox12 = new System.Windows.Forms.TextBox();
+            this.textBox13 = new System.Windows.Forms.TextBox();
+            this.textBox14 = new System.Windows.Forms.TextBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.timer4 = new System.Windows.Forms.Timer(this.components);
+            this.TabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // TabControl1
+            // 
+            this.TabControl1.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.TabControl1.Location = new System.Drawing.Point(4, 4);
+            this.TabControl1.Name = "TabControl1";
+            this.TabControl1.Size = new System.Drawing.Size(880, 600);
+            // 
+            // tabPage1 - tabPage10 と各タブの決定ボタン（Button1001、button1002、button1007 - button1014）
+            // 
+            System.Windows.Forms.TabPage[] numberPages = { this.tabPage1, this.tabPage2, this.tabPage3, this.tabPage4, this.tabPage5, this.tabPage6, this.tabPage7, this.tabPage8, this.tabPage9, this.tabPage10 };
+            System.Windows.Forms.Button[] decideButtons = { this.Button1001, this.button1002, this.button1007, this.button1008, this.button1009, this.button1010, this.button1011, this.button1012, this.button1013, this.button1014 };
+            for (int k = 0; k < 10; k++)
             {
-                fm2 = new KenKenTyuPLUS260E4.FormMemo2();
-                fm2.Left = mdata[11];
-                fm2.Top = mdata[12];
-                fm2.StartPosition = FormStartPosition.Manual;
-                fm2.Width = mdata[13];
-                fm2.Height = mdata[14];
-                fm2.textBox1.BackColor = System.Drawing.Color.FromArgb(mdata[15], mdata[16], mdata[17]);
-                fm2.textBox1.ForeColor = System.Drawing.Color.FromArgb(mdata[18], mdata[19], mdata[20]);
-                fm2.textBox1.Font = new Font(mText[5], fSize2);
-                fm2.textBox1.Text = mText[6];
-                fm2.Show();
-                if (mText[4] == "closed")
+                this.TabControl1.Controls.Add(numberPages[k]);
+                numberPages[k].Controls.Add(decideButtons[k]);
+                numberPages[k].Location = new System.Drawing.Point(4, 30);
+                numberPages[k].Name = "tabPage" + (k + 1).ToString();
+                numberPages[k].Size = new System.Drawing.Size(872, 566);
+                numberPages[k].Text = (k * 100 + 1).ToString() + "-" + ((k + 1) * 100).ToString();
+                numberPages[k].UseVisualStyleBackColor = true;
+                decideButtons[k].BackColor = System.Drawing.Color.AliceBlue;
+                decideButtons[k].Font = new System.Drawing.Font("Yu Gothic UI", 18F);
+                decideButtons[k].Location = new System.Drawing.Point(790, 6);
+                decideButtons[k].Name = (k == 0 ? "Button" : "button") + (k < 2 ? 1001 + k : 1005 + k).ToString();
+                decideButtons[k].Size = new System.Drawing.Size(76, 548);
+                decideButtons[k].Text = "決定";
+                decideButtons[k].UseVisualStyleBackColor = false;
+                decideButtons[k].Click += new System.EventHandler(this.button1001_Click);
+            }
+            this.TabControl1.SelectedIndex = 0;
+            // 
+            // 番号ボタン button1 - button1000（各タブに100個）
+            // 
+            for (int n = 1; n <= 1000; n++)
+            {
+                System.Windows.Forms.Button numberButton = new System.Windows.Forms.Button();
+                numberButton.BackColor = System.Drawing.Color.AliceBlue;
+                numberButton.Font = new System.Drawing.Font("Yu Gothic UI", 14F);
+                numberButton.Location = new System.Drawing.Point(6 + ((n - 1) % 10) * 78, 6 + ((n - 1) % 100 / 10) * 55);
+                numberButton.Name = "button" + n.ToString();
+                numberButton.Size = new System.Drawing.Size(76, 53);
+                numberButton.Text = n.ToString();
+                numberButton.UseVisualStyleBackColor = false;
+                numberButton.Click += new System.EventHandler(this.Buttons_Click);
+                numberPages[(n - 1) / 100].Controls.Add(numberButton);
+                if (n == 1000)
                 {
-                    fm2.textBox1.Text = "";
-                }
-                mText[4] = "closed";
-
-                mdata[11] = 800;
-                mdata[12] = 0;
-                mdata[13] = 300;
-                mdata[14] = 110;
-                mdata[15] = 255;
-                mdata[16] = 192;
-                mdata[17] = 255;
-                mdata[18] = 0;
-                mdata[19] = 0;
-                mdata[20] = 0;
-                fSize2 = 18;
-                mText[5] = "Yu Gothic UI";
-            }
-        }
-
-        private void dataSet_and_wight()
-        {
-
-            Screen scr = Screen.FromControl(this);
-            int iWidth = scr.Bounds.Width;
-            int iHeight = scr.Bounds.Height ;
-
-            int Width_max = iWidth - 100;
-            int Height_max = iHeight - 30;
-
-            if (fm1 != null && !fm1.IsDisposed)
-            {
-                string Memo1_locationX = fm1.Location.X.ToString();
-                string Memo1_locationY = fm1.Location.Y.ToString();
-                string Memo1_Width = fm1.Width.ToString();
-                string Memo1_Height = fm1.Height.ToString();
-                if (int.Parse(Memo1_locationX) < 0) { Memo1_locationX = "0    "; }
-                if (int.Parse(Memo1_locationX) > Width_max) { Memo1_locationX = Width_max.ToString().PadRight(5, ' '); }
-                if (int.Parse(Memo1_locationY) < 0) { Memo1_locationY = "0    "; }
-                if (int.Parse(Memo1_locationY) > Height_max) { Memo1_locationY = Height_max.ToString().PadRight(5, ' '); }
-                int rest_Width = iWidth - int.Parse(Memo1_locationX);
-                int rest_Height = iHeight - int.Parse(Memo1_locationY);
-                if (rest_Width < int.Parse(Memo1_Width)) { Memo1_Width = rest_Width.ToString().PadRight(5, ' '); }
-                if (rest_Height < int.Parse(Memo1_Height)) { Memo1_Height = rest_Height.ToString().PadRight(5, ' '); }
-
-                System.Drawing.Color c;
-                c = fm1.textBox1.BackColor;
-                byte R_Memo1 = c.R;
-                byte G_Memo1 = c.G;
-                byte B_Memo1 = c.B;
-                string R_Memo1_s = R_Memo1.ToString();
-                string G_Memo1_s = G_Memo1.ToString();
-                string B_Memo1_s = B_Memo1.ToString();
-
-                c = fm1.textBox1.ForeColor;
-                byte r_Memo1 = c.R;
-                byte g_Memo1 = c.G;
-                byte b_Memo1 = c.B;
-                string r_Memo1_s = r_Memo1.ToString();
-                string g_Memo1_s = g_Memo1.ToString();
-                string b_Memo1_s = b_Memo1.ToString();
-
-                float moji_size_Memo1 = fm1.textBox1.Font.Size;
-                string moji_size_Memo1_s = moji_size_Memo1.ToString("F2");
-                string moji_name_Memo1 = fm1.textBox1.Font.Name;
-
-                string moji_text_Memo1 = fm1.textBox1.Text;
-                moji_text_Memo1 = moji_text_Memo1.Replace("\r\n", "$|");
-                main_line[28] = "Memo1_Conf:opened*PosX:" + Memo1_locationX.PadRight(5, ' ') + "*PosY:" + Memo1_locationY.PadRight(5, ' ') + "*Widt:" + Memo1_Width.PadRight(5, ' ') + "*Heig:" + Memo1_Height.PadRight(5, ' ') + "*tBcR:" + R_Memo1_s.PadRight(3, ' ') + "*tBcG:" + G_Memo1_s.PadRight(3, ' ') + "*tBcB:" + B_Memo1_s.PadRight(3, ' ') + "*tFcR:" + r_Memo1_s.PadRight(3, ' ') + "*tFcG:" + g_Memo1_s.PadRight(3, ' ') + "*tFcB:" + b_Memo1_s.PadRight(3, ' ') + "*Size:" + moji_size_Memo1_s.PadRight(6, ' ') + "*Name:" + moji_name_Memo1;
-                main_line[29] = "Memo1_Text:" + moji_text_Memo1;
-                fm1.Close();
-                fm1.Dispose();
-            }
-            else
-            {
-                main_line[28] = "Memo1_Conf:closed*PosX:460  *PosY:0    *Widt:300  *Heig:110  *tBcR:255*tBcG:255*tBcB:128*tFcR:0  *tFcG:0  *tFcB:0  *Size:18.00 *Name:Yu Gothic UI";
-                main_line[29] = "Memo1_Text:";
-            }
-
-            if (fm2 != null && !fm2.IsDisposed)
-            {
-                string Memo2_locationX = fm2.Location.X.ToString();
-                string Memo2_locationY = fm2.Location.Y.ToString();
-                string Memo2_Width = fm2.Width.ToString();
-                string Memo2_Height = fm2.Height.ToString();
-
-                if (int.Parse(Memo2_locationX) < 0) { Memo2_locationX = "0    "; }
-                if (int.Parse(Memo2_locationX) > Width_max) { Memo2_locationX = Width_max.ToString().PadRight(5, ' '); }
-                if (int.Parse(Memo2_locationY) < 0) { Memo2_locationY = "0    "; }
-                if (int.Parse(Memo2_locationY) > Height_max) { Memo2_locationY = Height_max.ToString().PadRight(5, ' '); }
-
-                int rest_Width = iWidth - int.Parse(Memo2_locationX);
-                int rest_Height = iHeight - int.Parse(Memo2_locationY);
-                if (rest_Width < int.Parse(Memo2_Width)) { Memo2_Width = rest_Width.ToString().PadRight(5, ' '); }
-                if (rest_Height < int.Parse(Memo2_Height)) { Memo2_Height = rest_Height.ToString().PadRight(5, ' '); }
-
-                System.Drawing.Color c;
-                c = fm2.textBox1.BackColor;
-                byte R_Memo2 = c.R;
-                byte G_Memo2 = c.G;
-                byte B_Memo2 = c.B;
-                string R_Memo2_s = R_Memo2.ToString();
-                string G_Memo2_s = G_Memo2.ToString();
-                string B_Memo2_s = B_Memo2.ToString();
-
-                c = fm2.textBox1.ForeColor;
-                byte r_Memo2 = c.R;
-                byte g_Memo2 = c.G;
-                byte b_Memo2 = c.B;
-                string r_Memo2_s = r_Memo2.ToString();
-                string g_Memo2_s = g_Memo2.ToString();
-                string b_Memo2_s = b_Memo2.ToString();
-
-                float moji_size_Memo2 = fm2.textBox1.Font.Size;
-                string moji_size_Memo2_s = moji_size_Memo2.ToString("F2");
-                string moji_name_Memo2 = fm2.textBox1.Font.Name;
-
-                string moji_text_Memo2 = fm2.textBox1.Text;
-                moji_text_Memo2 = moji_text_Memo2.Replace("\r\n", "$|");
-                main_line[30] = "Memo2_Conf:opened*PosX:" + Memo2_locationX.PadRight(5, ' ') + "*PosY:" + Memo2_locationY.PadRight(5, ' ') + "*Widt:" + Memo2_Width.PadRight(5, ' ') + "*Heig:" + Memo2_Height.PadRight(5, ' ') + "*tBcR:" + R_Memo2_s.PadRight(3, ' ') + "*tBcG:" + G_Memo2_s.PadRight(3, ' ') + "*tBcB:" + B_Memo2_s.PadRight(3, ' ') + "*tFcR:" + r_Memo2_s.PadRight(3, ' ') + "*tFcG:" + g_Memo2_s.PadRight(3, ' ') + "*tFcB:" + b_Memo2_s.PadRight(3, ' ') + "*Size:" + moji_size_Memo2_s.PadRight(6, ' ') + "*Name:" + moji_name_Memo2;
-                main_line[31] = "Memo2_Text:" + moji_text_Memo2;
-                fm2.Close();
-                fm2.Dispose();
-            }
-            else
-            {
-                main_line[30] = "Memo2_Conf:closed*PosX:800  *PosY:0    *Widt:300  *Heig:110  *tBcR:255*tBcG:192*tBcB:255*tFcR:0  *tFcG:0  *tFcB:0  *Size:18.00 *Name:Yu Gothic UI";
-                main_line[31] = "Memo2_Text:";
-            }
-
-            string dir;
-            string filePath;
-
-            dir = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-            filePath = Path.Combine(dir, "configPLUS260H.ini");
-
-            string[] writeData = {
-                        main_line[1],
-                        main_line[2],
-                        main_line[3],
-                        main_line[4],
-                        main_line[5],
-                        main_line[6],
-                        main_line[7],
-                        main_line[8],
-                        main_line[9],
-                        main_line[10],
-                        main_line[11],
-                        main_line[12],
-                        main_line[13],
-                        main_line[14],
-                        main_line[15],
-                        main_line[16],
-                        main_line[17],
-                        main_line[18],
-                        main_line[19],
-                        main_line[20],
-                        main_line[21],
-                        main_line[22],
-                        main_line[23],
-                        main_line[24],
-                        main_line[25],
-                        main_line[26],
-                        main_line[27],
-                        main_line[28],
-                        main_line[29], 
-                        main_line[30],
-                        main_line[31],
-                        main_line[32],
-                        main_line[33],
-                        main_line[34]
-                    };
-
-            File.WriteAllLines(filePath, writeData, Encoding.UTF8);  // 文字コードUTF-8で書込み
-
-        }
-
-        private void yomiageTEXT()
-        {
-
-            string tana = d_Display_c[0] + "番";
-            string st1 = bouYoTXT1.Replace("&A", tana);
-            if (d_Display_c[0] == "") { st1 = " "; }
-
-            tana = "";
-            for (int i = 1; i <= 8; i++)
-            {
-                if (d_Display_c[i] != "")
-                {
-                    tana = tana + d_Display_c[i] + "番、、";
+                    this.button1000 = numberButton;
                 }
             }
-
-            string st2;
-            if (tana == "" || d_Display_c[0] == "")
+            // 
+            // button1003
+            // 
+            this.button1003.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1003.Location = new System.Drawing.Point(1140, 385);
+            this.button1003.Name = "button1003";
+            this.button1003.Size = new System.Drawing.Size(105, 44);
+            this.button1003.Text = "待ち時間";
+            this.button1003.UseVisualStyleBackColor = true;
+            this.button1003.Click += new System.EventHandler(this.button1003_Click);
+            // 
+            // button1023
+            // 
+            this.button1023.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1023.Location = new System.Drawing.Point(1140, 385);
+            this.button1023.Name = "button1023";
+            this.button1023.Size = new System.Drawing.Size(105, 44);
+            this.button1023.Text = "待ち時間";
+            this.button1023.UseVisualStyleBackColor = true;
+            this.button1023.Click += new System.EventHandler(this.button1023_Click);
+            // 
+            // button1004
+            // 
+            this.button1004.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1004.Location = new System.Drawing.Point(1250, 385);
+            this.button1004.Name = "button1004";
+            this.button1004.Size = new System.Drawing.Size(105, 44);
+            this.button1004.Text = "チャイム";
+            this.button1004.UseVisualStyleBackColor = true;
+            this.button1004.Click += new System.EventHandler(this.button1004_Click);
+            // 
+            // button1005
+            // 
+            this.button1005.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1005.Location = new System.Drawing.Point(1140, 435);
+            this.button1005.Name = "button1005";
+            this.button1005.Size = new System.Drawing.Size(105, 44);
+            this.button1005.Text = "設定";
+            this.button1005.UseVisualStyleBackColor = true;
+            this.button1005.Click += new System.EventHandler(this.button1005_Click);
+            // 
+            // button1006
+            // 
+            this.button1006.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1006.Location = new System.Drawing.Point(1250, 435);
+            this.button1006.Name = "button1006";
+            this.button1006.Size = new System.Drawing.Size(105, 44);
+            this.button1006.Text = "終了";
+            this.button1006.UseVisualStyleBackColor = true;
+            this.button1006.Click += new System.EventHandler(this.button1006_Click);
+            // 
+            // button1015
+            // 
+            this.button1015.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1015.Location = new System.Drawing.Point(1140, 485);
+            this.button1015.Name = "button1015";
+            this.button1015.Size = new System.Drawing.Size(105, 44);
+            this.button1015.Text = "メモ１";
+            this.button1015.UseVisualStyleBackColor = true;
+            this.button1015.Click += new System.EventHandler(this.button1015_Click);
+            // 
+            // button1016
+            // 
+            this.button1016.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1016.Location = new System.Drawing.Point(1250, 485);
+            this.button1016.Name = "button1016";
+            this.button1016.Size = new System.Drawing.Size(105, 44);
+            this.button1016.Text = "メモ２";
+            this.button1016.UseVisualStyleBackColor = true;
+            this.button1016.Click += new System.EventHandler(this.button1016_Click);
+            // 
+            // button1017
+            // 
+            this.button1017.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1017.Location = new System.Drawing.Point(1140, 535);
+            this.button1017.Name = "button1017";
+            this.button1017.Size = new System.Drawing.Size(215, 44);
+            this.button1017.Text = "読み上げ";
+            this.button1017.UseVisualStyleBackColor = true;
+            this.button1017.Click += new System.EventHandler(this.button1017_Click);
+            // 
+            // button1018
+            // 
+            this.button1018.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.button1018.Location = new System.Drawing.Point(1140, 535);
+            this.button1018.Name = "button1018";
+            this.button1018.Size = new System.Drawing.Size(215, 44);
+            this.button1018.Text = "読み上げ";
+            this.button1018.UseVisualStyleBackColor = true;
+            this.button1018.Click += new System.EventHandler(this.button1018_Click);
+            // 
+            // button2000 - button2008（表示画面の番号の写し）
+            // 
+            System.Windows.Forms.Button[] copyButtons = { this.button2000, this.button2001, this.button2002, this.button2003, this.button2004, this.button2005, this.button2006, this.button2007, this.button2008 };
+            for (int k = 0; k < copyButtons.Length; k++)
             {
-                st2 = " ";
+                copyButtons[k].BackColor = System.Drawing.Color.Black;
+                copyButtons[k].Font = new System.Drawing.Font("Yu Gothic UI", k == 0 ? 36F : 20F, System.Drawing.FontStyle.Bold);
+                copyButtons[k].Location = k == 0 ? new System.Drawing.Point(890, 40) : new System.Drawing.Point(890 + (k - 1) % 2 * 235, 125 + (k - 1) / 2 * 50);
+                copyButtons[k].Size = k == 0 ? new System.Drawing.Size(465, 80) : new System.Drawing.Size(230, 46);
+                copyButtons[k].ForeColor = k == 0 ? System.Drawing.Color.Yellow : System.Drawing.Color.White;
+                copyButtons[k].Name = "button" + (2000 + k).ToString();
+                copyButtons[k].TabStop = false;
+                copyButtons[k].UseVisualStyleBackColor = false;
             }
-            else
-            {
-                st2 = bouYoTXT2.Replace("&B", tana);
-            }
-
-            yomi01 = st1 + st2;
-            if (yomi01 == "") { yomi01 = " "; }
-            yomi02 = yomi01 + " ";
-
+            // 
+            // label0
+            // 
+            this.label0.Font = new System.Drawing.Font("Yu Gothic UI", 12F, System.Drawing.FontStyle.Bold);
+            this.label0.ForeColor = System.Drawing.Color.Red;
+            this.label0.Location = new System.Drawing.Point(1100, 8);
+            this.label0.Name = "label0";
+            this.label0.Size = new System.Drawing.Size(255, 28);
+            this.label0.Text = "未決定の番号があります";
+            this.label0.Visible = false;
+            // 
+            // textBox10
+            // 
+            this.textBox10.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.textBox10.Location = new System.Drawing.Point(4, 610);
+            this.textBox10.Name = "textBox10";
+            this.textBox10.ReadOnly = true;
+            this.textBox10.Size = new System.Drawing.Size(880, 30);
+            this.textBox10.TabStop = false;
+            // 
+            // textBox11
+            // 
+            this.textBox11.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.textBox11.Location = new System.Drawing.Point(4, 655);
+            this.textBox11.Name = "textBox11";
+            this.textBox11.ReadOnly = true;
+            this.textBox11.Size = new System.Drawing.Size(880, 30);
+            this.textBox11.TabStop = false;
+            // 
+            // textBox12
+            // 
+            this.textBox12.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.textBox12.Location = new System.Drawing.Point(4, 690);
+            this.textBox12.Name = "textBox12";
+            this.textBox12.ReadOnly = true;
+            this.textBox12.Size = new System.Drawing.Size(880, 30);
+            this.textBox12.TabStop = false;
+            // 
+            // textBox13
+            // 
+            this.textBox13.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.textBox13.Location = new System.Drawing.Point(890, 6);
+            this.textBox13.Name = "textBox13";
+            this.textBox13.ReadOnly = true;
+            this.textBox13.Size = new System.Drawing.Size(200, 30);
+            this.textBox13.TabStop = false;
+            // 
+            // textBox14
+            // 
+            this.textBox14.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.textBox14.ForeColor = System.Drawing.Color.Red;
+            this.textBox14.Location = new System.Drawing.Point(890, 330);
+            this.textBox14.Name = "textBox14";
+            this.textBox14.ReadOnly = true;
+            this.textBox14.Size = new System.Drawing.Size(465, 30);
+            this.textBox14.TabStop = false;
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.BackColor = System.Drawing.Color.Black;
+            this.pictureBox1.Location = new System.Drawing.Point(890, 385);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(240, 194);
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.TabStop = false;
+            this.pictureBox1.WaitOnLoad = true;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.BackColor = System.Drawing.Color.Gray;
+            this.pictureBox2.Location = new System.Drawing.Point(890, 385);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(240, 194);
+            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox2.TabStop = false;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.BackColor = System.Drawing.Color.Black;
+            this.pictureBox3.Location = new System.Drawing.Point(890, 585);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(240, 140);
+            this.pictureBox3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox3.TabStop = false;
+            this.pictureBox3.WaitOnLoad = true;
+            // 
+            // label3
+            // 
+            this.label3.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.label3.Location = new System.Drawing.Point(1140, 590);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(215, 30);
+            // 
+            // label5
+            // 
+            this.label5.Font = new System.Drawing.Font("Yu Gothic UI", 12F);
+            this.label5.Location = new System.Drawing.Point(1140, 625);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(215, 30);
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 500;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick_1);
+            // 
+            // timer2
+            // 
+            this.timer2.Interval = 500;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick_1);
+            // 
+            // timer3
+            // 
+            this.timer3.Interval = 12000;
+            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
+            // 
+            // timer4
+            // 
+            this.timer4.Interval = 1000;
+            this.timer4.Tick += new System.EventHandler(this.timer4_Tick);
+            // 
+            // OB1366Pic
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.Lavender;
+            this.ClientSize = new System.Drawing.Size(1360, 730);
+            this.Controls.Add(this.label0);
+            this.Controls.Add(this.textBox13);
+            this.Controls.Add(this.button2000);
+            this.Controls.Add(this.button2001);
+            this.Controls.Add(this.button2002);
+            this.Controls.Add(this.button2003);
+            this.Controls.Add(this.button2004);
+            this.Controls.Add(this.button2005);
+            this.Controls.Add(this.button2006);
+            this.Controls.Add(this.button2007);
+            this.Controls.Add(this.button2008);
+            this.Controls.Add(this.textBox14);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.button1023);
+            this.Controls.Add(this.button1003);
+            this.Controls.Add(this.button1004);
+            this.Controls.Add(this.button1005);
+            this.Controls.Add(this.button1006);
+            this.Controls.Add(this.button1015);
+            this.Controls.Add(this.button1016);
+            this.Controls.Add(this.button1017);
+            this.Controls.Add(this.button1018);
+            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.textBox10);
+            this.Controls.Add(this.textBox11);
+            this.Controls.Add(this.textBox12);
+            this.Controls.Add(this.TabControl1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "OB1366Pic";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Text = "番号呼出";
+            this.Load += new System.EventHandler(this.OB1366Pic_Load);
+            this.TabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
-        private void button1017_Click(object sender, EventArgs e)
-        {
-            yomiageTEXT();
-            Clipboard.SetText(yomi01);
-            button1018.BringToFront();
-        }
+        #endregion
 
-        private void button1018_Click(object sender, EventArgs e)
-        {
-            yomiageTEXT();
-            Clipboard.SetText(yomi02);
-            button1017.BringToFront();
-        }
-
-        private void button1001_Click(object sender, System.EventArgs e)
-        {
-            decision_btn_Flag();
-            enter_blink_off();
-            koushinTIME();
-
-            d_set_max();
-            d_set_wait();
-            wait_No9();
-            operat_moji();
-            if (diff == 1)
-            {
-                timer4.Start();
-                PlaySound();
-                timer2.Enabled = true;
-                BLKcounter = NumBlink * 2;
-
-            }
-            diff = 0;
-        }
-
-        private void button1003_Click(object sender, System.EventArgs e)
-        {
-            TalnoNia.WaitingTimeBoard messageForm = new TalnoNia.WaitingTimeBoard();
-            messageForm.strParam = this.button1003.Text;
-            messageForm.ShowDialog(this);   // モードレスにするなら Show(this)
-            this.button1003.Text = messageForm.strParam;
-            if (resolution == 0)
-            {
-                formDSP.textBox9.Text = messageForm.strParam;
-            }
-            else
-            {
-                formDSP1280.textBox9.Text = messageForm.strParam;
-            }
-            messageForm.Dispose();
-            if (button1003.Text == "待ち時間")
-            {
-                button1003.SendToBack();
-            }
-            else
-            {
-                button1023.SendToBack();
-            }
-            timer4.Start();
-        }
-
-        private void button1023_Click(object sender, EventArgs e)
-        {
-            TalnoNia.WaitingTimeBoard messageForm = new TalnoNia.WaitingTimeBoard();
-            messageForm.strParam = this.button1003.Text;
-            messageForm.ShowDialog(this);   // モードレスにするなら Show(this)
-            this.button1003.Text = messageForm.strParam;
-            this.button1023.SendToBack();
-            if (resolution == 0)
-            {
-                formDSP.textBox9.Text = messageForm.strParam;
-            }
-            else
-            {
-                formDSP1280.textBox9.Text = messageForm.strParam;
-            }
-            messageForm.Dispose();
-            if (button1003.Text == "待ち時間")
-            {
-                button1003.SendToBack();
-            }
-            else
-            {
-                button1023.SendToBack();
-            }
-            timer4.Start();
-        }
-
-        private void button1004_Click(object sender, System.EventArgs e)
-        {
-            PlaySound();
-        }
-
-        private void button1005_Click(object sender, System.EventArgs e)
-        {
-            TalnoNia.ConfigBoard messageForm = new TalnoNia.ConfigBoard();
-
-            int temp_style1 = mot_Comb3;
-
-            messageForm.ShowDialog(this);
-            messageForm.Dispose();
-
-            main_textRead();
-            main_readdataSet();
-
-            if (mot_Comb3 != temp_style1)
-            {
-                Batch_finished();
-            }
-
-            playSEC = (mot_Comb7 * 4 + 4) * 1000;
-            picSEC = (playSEC / 1000).ToString() + " 秒/枚";
-
-            temp_picName = picName.Replace(".jpg", "");
-            picName = temp_picName;
-
-            PicSet();
-
-            switch (mot_Comb8)
-            {
-                case 0:
-                    picName = "infopic00";
-                    break;
-                case 1:
-                    picName = "infopic10";
-                    break;
-                case 2:
-                    picName = "infopic20";
-                    break;
-                case 3:
-                    picName = "infopic30";
-                    break;
-                case 4:
-                    picName = "imgFolder";
-                    break;
-            }
-            PicSet();
-
-            formDSP.textBox81.Text = Form_Color;
-            formDSP1280.textBox81.Text = Form_Color;
-
-            resultExit = (main_subline[1]).Substring(0, 2) + "+" + (main_subline[15]).Substring(0, 1) + "+" + (main_subline[16]).Substring(0, 1) + "+" + (main_subline[19]).Substring(0, 1) + "+" + (main_subline[21]).Substring(0, 1) + "+" + (main_subline[27]).Substring(0, 1) + "+" + (main_subline[34]).Substring(0, 1);
-
-            resolution = origi_reso;
-
-            subDSP_moji();
-            DSPpicName = picName;
-            if ((DSPpicName == "infopic00.jpg") || (DSPpicName == "なし.jpg"))
-            {
-                DSPpicName = "なし";
-            }
-            if ((DSPpicName == "imgFolder") || (DSPpicName == "フォルダ内画像"))
-            {
-                DSPpicName = "imgFolder内画像";
-            }
-            DSPpicSEC = picSEC;
-            operat_moji();
-
-            timer4.Start();
-            yomiageTEXT();
-
-            if (resultExit != reStart_value)
-            {
-                KenKenTyuPLUS260G.ConfirmExit confirmForm = new KenKenTyuPLUS260G.ConfirmExit();
-                confirmForm.button3.BackColor = System.Drawing.Color.LightCoral;
-                confirmForm.textBox1.BackColor = System.Drawing.Color.MistyRose;
-                confirmForm.textBox1.TextAlign = HorizontalAlignment.Left;
-                confirmForm.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
-                confirmForm.ShowDialog(this);
-                switch (confirmForm.DialogResult)
-                {
-                    case DialogResult.OK:
-                        confirmForm.Dispose();
-                        main_textRead();
-                        dataSet_and_wight();
-                        Exit_process();
-                        break;
-
-                    case DialogResult.Cancel:
-                        confirmForm.Dispose();
-                        break;
-                }
-                Button1001.Focus();
-            }
-        }
-
-        private void button1006_Click(object sender, System.EventArgs e)
-        {
-            KenKenTyuPLUS260G.ConfirmExit messageForm = new KenKenTyuPLUS260G.ConfirmExit();
-            messageForm.button3.BackColor = System.Drawing.Color.CadetBlue;
-            messageForm.textBox1.BackColor = System.Drawing.Color.LightBlue;
-            messageForm.textBox1.TextAlign = HorizontalAlignment.Center;
-            messageForm.textBox1.Text = "終了しますか？";
-            messageForm.ShowDialog(this);
-            switch (messageForm.DialogResult)
-            {
-                case DialogResult.OK:
-                    messageForm.Dispose();
-                    main_textRead();
-                    dataSet_and_wight();
-                    Exit_process();
-                    break;
-
-                case DialogResult.Cancel:
-                    messageForm.Dispose();
-                    break;
-            }
-        }
-
-        private void Exit_process()
-        {
-            if ((mot_Comb10 == 1) && (iCount != 1))
-            {
-                string dir, sourcePath, destPath;
-
-                dir = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                sourcePath = Path.Combine(dir, "direction_board.jpg");
-                destPath = Path.Combine(up_path, "番号案内.jpg");
-
-                try
-                {
-                    File.Copy(sourcePath, destPath, true);  // 上書き
-                }
-                catch (Exception)
-                {
-                    Button1001.Focus();
-                    KenKenTyuPLUS260G11.CheckMessage messageForm = new KenKenTyuPLUS260G11.CheckMessage();
-                    messageForm.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                    messageForm.ShowDialog(this);
-                }
-            }
-            Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
+        private System.Windows.Forms.TabControl TabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.TabPage tabPage6;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage9;
+        private System.Windows.Forms.TabPage tabPage10;
+        private System.Windows.Forms.Button Button1001;
+        private System.Windows.Forms.Button button1002;
+        private System.Windows.Forms.Button button1007;
+        private System.Windows.Forms.Button button1008;
+        private System.Windows.Forms.Button button1009;
+        private System.Windows.Forms.Button button1010;
+        private System.Windows.Forms.Button button1011;
+        private System.Windows.Forms.Button button1012;
+        private System.Windows.Forms.Button button1013;
+        private System.Windows.Forms.Button button1014;
+        private System.Windows.Forms.Button button1003;
+        private System.Windows.Forms.Button button1023;
+        private System.Windows.Forms.Button button1004;
+        private System.Windows.Forms.Button button1005;
+        private System.Windows.Forms.Button button1006;
+        private System.Windows.Forms.Button button1015;
+        private System.Windows.Forms.Button button1016;
+        private System.Windows.Forms.Button button1017;
+        private System.Windows.Forms.Button button1018;
+        private System.Windows.Forms.Button button2000;
+        private System.Windows.Forms.Button button2001;
+        private System.Windows.Forms.Button button2002;
+        private System.Windows.Forms.Button button2003;
+        private System.Windows.Forms.Button button2004;
+        private System.Windows.Forms.Button button2005;
+        private System.Windows.Forms.Button button2006;
+        private System.Windows.Forms.Button button2007;
+        private System.Windows.Forms.Button button2008;
+        private System.Windows.Forms.Label label0;
+        private System.Windows.Forms.TextBox textBox10;
+        private System.Windows.Forms.TextBox textBox11;
+        private System.Windows.Forms.TextBox textBox12;
+        private System.Windows.Forms.TextBox textBox13;
+        private System.Windows.Forms.TextBox textBox14;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer timer4;
+        private System.Windows.Forms.Button button1000;
     }
 }
