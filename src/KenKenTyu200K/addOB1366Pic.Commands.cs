@@ -20,61 +20,54 @@ namespace KenKenTyu200K
     /// </summary>
     private void dataSet_and_wight()
     {
-      Screen screen = Screen.FromControl((Control) this);
-      int width = screen.Bounds.Width;
-      int height = screen.Bounds.Height;
-      int num1 = width - 100;
-      int num2 = height - 30;
+      Screen currentScreen = Screen.FromControl(this);
+      int screenWidth = currentScreen.Bounds.Width;
+      int screenHeight = currentScreen.Bounds.Height;
+      int xMax = screenWidth - 100;
+      int yMax = screenHeight - 30;
       if (this.fm1 != null && !this.fm1.IsDisposed)
       {
-        string str1 = this.fm1.Location.X.ToString();
-        string str2 = this.fm1.Location.Y.ToString();
-        string str3 = this.fm1.Width.ToString();
-        string str4 = this.fm1.Height.ToString();
+        string posx1 = this.fm1.Location.X.ToString();
+        string posy1 = this.fm1.Location.Y.ToString();
+        string widt1 = this.fm1.Width.ToString();
+        string heig1 = this.fm1.Height.ToString();
         // Clamp the saved position so a window dragged off-screen is restored on screen. On a
         // 1920x1080 screen, X is held to 0..1820 and Y to 0..1050.
-        if (int.Parse(str1) < 0)
-          str1 = "0    ";
-        if (int.Parse(str1) > num1)
-          str1 = num1.ToString().PadRight(5);
-        if (int.Parse(str2) < 0)
-          str2 = "0    ";
-        if (int.Parse(str2) > num2)
-          str2 = num2.ToString().PadRight(5);
+        if (int.Parse(posx1) < 0)
+          posx1 = "0    ";
+        if (int.Parse(posx1) > xMax)
+          posx1 = xMax.ToString().PadRight(5);
+        if (int.Parse(posy1) < 0)
+          posy1 = "0    ";
+        if (int.Parse(posy1) > yMax)
+          posy1 = yMax.ToString().PadRight(5);
         // Width and height are then cut to the space left from the clamped corner. For example,
         // X=1800 on a 1920-wide screen leaves 120, so a 300-wide memo is saved as 120.
-        int num3 = width - int.Parse(str1);
-        int num4 = height - int.Parse(str2);
-        if (num3 < int.Parse(str3))
-          str3 = num3.ToString().PadRight(5);
-        if (num4 < int.Parse(str4))
-          str4 = num4.ToString().PadRight(5);
+        int wroute = screenWidth - int.Parse(posx1);
+        int hroute = screenHeight - int.Parse(posy1);
+        if (wroute < int.Parse(widt1))
+          widt1 = wroute.ToString().PadRight(5);
+        if (hroute < int.Parse(heig1))
+          heig1 = hroute.ToString().PadRight(5);
         Color backColor = this.fm1.textBox1.BackColor;
-        byte r1 = backColor.R;
-        byte g1 = backColor.G;
-        byte b1 = backColor.B;
-        string str5 = r1.ToString();
-        string str6 = g1.ToString();
-        string str7 = b1.ToString();
+        string bgcR1 = backColor.R.ToString();
+        string bgcG1 = backColor.G.ToString();
+        string bgcB1 = backColor.B.ToString();
         Color foreColor = this.fm1.textBox1.ForeColor;
-        byte r2 = foreColor.R;
-        byte g2 = foreColor.G;
-        byte b2 = foreColor.B;
-        string str8 = r2.ToString();
-        string str9 = g2.ToString();
-        string str10 = b2.ToString();
-        string str11 = this.fm1.textBox1.Font.Size.ToString("F2");
-        string name = this.fm1.textBox1.Font.Name;
-        string str12 = this.fm1.textBox1.Text;
+        string fgcR1 = foreColor.R.ToString();
+        string fgcG1 = foreColor.G.ToString();
+        string fgcB1 = foreColor.B.ToString();
+        string txtSize1 = this.fm1.textBox1.Font.Size.ToString("F2");
+        string txtName1 = this.fm1.textBox1.Font.Name;
         // Line breaks are flattened to "$|" because the memo text must occupy a single config
         // line; a memo that itself contains "$|" cannot be told apart after saving.
-        string str13 = str12.Replace("\r\n", "$|");
+        string memo1 = this.fm1.textBox1.Text.Replace("\r\n", "$|");
         // Fixed-width record: positions and sizes are padded to 5 characters, colour channels to 3
         // and font size to 6, so each field label always sits at the same column. A reader that
         // slices by column relies on this, so changing any pad width or field order breaks
         // parsing.
-        this.main_line[28] = "Memo1_Conf:opened*PosX:" + str1.PadRight(5) + "*PosY:" + str2.PadRight(5) + "*Widt:" + str3.PadRight(5) + "*Heig:" + str4.PadRight(5) + "*tBcR:" + str5.PadRight(3) + "*tBcG:" + str6.PadRight(3) + "*tBcB:" + str7.PadRight(3) + "*tFcR:" + str8.PadRight(3) + "*tFcG:" + str9.PadRight(3) + "*tFcB:" + str10.PadRight(3) + "*Size:" + str11.PadRight(6) + "*Name:" + name;
-        this.main_line[29] = "Memo1_Text:" + str13;
+        this.main_line[28] = "Memo1_Conf:opened*PosX:" + posx1.PadRight(5) + "*PosY:" + posy1.PadRight(5) + "*Widt:" + widt1.PadRight(5) + "*Heig:" + heig1.PadRight(5) + "*tBcR:" + bgcR1.PadRight(3) + "*tBcG:" + bgcG1.PadRight(3) + "*tBcB:" + bgcB1.PadRight(3) + "*tFcR:" + fgcR1.PadRight(3) + "*tFcG:" + fgcG1.PadRight(3) + "*tFcB:" + fgcB1.PadRight(3) + "*Size:" + txtSize1.PadRight(6) + "*Name:" + txtName1;
+        this.main_line[29] = "Memo1_Text:" + memo1;
         this.fm1.Close();
         this.fm1.Dispose();
       }
@@ -87,44 +80,37 @@ namespace KenKenTyu200K
       }
       if (this.fm2 != null && !this.fm2.IsDisposed)
       {
-        string str14 = this.fm2.Location.X.ToString();
-        string str15 = this.fm2.Location.Y.ToString();
-        string str16 = this.fm2.Width.ToString();
-        string str17 = this.fm2.Height.ToString();
-        if (int.Parse(str14) < 0)
-          str14 = "0    ";
-        if (int.Parse(str14) > num1)
-          str14 = num1.ToString().PadRight(5);
-        if (int.Parse(str15) < 0)
-          str15 = "0    ";
-        if (int.Parse(str15) > num2)
-          str15 = num2.ToString().PadRight(5);
-        int num5 = width - int.Parse(str14);
-        int num6 = height - int.Parse(str15);
-        if (num5 < int.Parse(str16))
-          str16 = num5.ToString().PadRight(5);
-        if (num6 < int.Parse(str17))
-          str17 = num6.ToString().PadRight(5);
+        string posx2 = this.fm2.Location.X.ToString();
+        string posy2 = this.fm2.Location.Y.ToString();
+        string widt2 = this.fm2.Width.ToString();
+        string heig2 = this.fm2.Height.ToString();
+        if (int.Parse(posx2) < 0)
+          posx2 = "0    ";
+        if (int.Parse(posx2) > xMax)
+          posx2 = xMax.ToString().PadRight(5);
+        if (int.Parse(posy2) < 0)
+          posy2 = "0    ";
+        if (int.Parse(posy2) > yMax)
+          posy2 = yMax.ToString().PadRight(5);
+        int wroute = screenWidth - int.Parse(posx2);
+        int hroute = screenHeight - int.Parse(posy2);
+        if (wroute < int.Parse(widt2))
+          widt2 = wroute.ToString().PadRight(5);
+        if (hroute < int.Parse(heig2))
+          heig2 = hroute.ToString().PadRight(5);
         Color backColor = this.fm2.textBox1.BackColor;
-        byte r3 = backColor.R;
-        byte g3 = backColor.G;
-        byte b3 = backColor.B;
-        string str18 = r3.ToString();
-        string str19 = g3.ToString();
-        string str20 = b3.ToString();
+        string bgcR2 = backColor.R.ToString();
+        string bgcG2 = backColor.G.ToString();
+        string bgcB2 = backColor.B.ToString();
         Color foreColor = this.fm2.textBox1.ForeColor;
-        byte r4 = foreColor.R;
-        byte g4 = foreColor.G;
-        byte b4 = foreColor.B;
-        string str21 = r4.ToString();
-        string str22 = g4.ToString();
-        string str23 = b4.ToString();
-        string str24 = this.fm2.textBox1.Font.Size.ToString("F2");
-        string name = this.fm2.textBox1.Font.Name;
-        string str25 = this.fm2.textBox1.Text;
-        string str26 = str25.Replace("\r\n", "$|");
-        this.main_line[30] = "Memo2_Conf:opened*PosX:" + str14.PadRight(5) + "*PosY:" + str15.PadRight(5) + "*Widt:" + str16.PadRight(5) + "*Heig:" + str17.PadRight(5) + "*tBcR:" + str18.PadRight(3) + "*tBcG:" + str19.PadRight(3) + "*tBcB:" + str20.PadRight(3) + "*tFcR:" + str21.PadRight(3) + "*tFcG:" + str22.PadRight(3) + "*tFcB:" + str23.PadRight(3) + "*Size:" + str24.PadRight(6) + "*Name:" + name;
-        this.main_line[31] = "Memo2_Text:" + str26;
+        string fgcR2 = foreColor.R.ToString();
+        string fgcG2 = foreColor.G.ToString();
+        string fgcB2 = foreColor.B.ToString();
+        string txtSize2 = this.fm2.textBox1.Font.Size.ToString("F2");
+        string txtName2 = this.fm2.textBox1.Font.Name;
+        string memo2 = this.fm2.textBox1.Text.Replace("\r\n", "$|");
+        this.main_line[30] = "Memo2_Conf:opened*PosX:" + posx2.PadRight(5) + "*PosY:" + posy2.PadRight(5) + "*Widt:" + widt2.PadRight(5) + "*Heig:" + heig2.PadRight(5) + "*tBcR:" + bgcR2.PadRight(3) + "*tBcG:" + bgcG2.PadRight(3) + "*tBcB:" + bgcB2.PadRight(3) + "*tFcR:" + fgcR2.PadRight(3) + "*tFcG:" + fgcG2.PadRight(3) + "*tFcB:" + fgcB2.PadRight(3) + "*Size:" + txtSize2.PadRight(6) + "*Name:" + txtName2;
+        this.main_line[31] = "Memo2_Text:" + memo2;
         this.fm2.Close();
         this.fm2.Dispose();
       }
@@ -184,18 +170,18 @@ namespace KenKenTyu200K
     /// </summary>
     private void yomiageTEXT()
     {
-      string str = this.d_Display_c[0] + "番";
-      string input1 = this.bouYoTXT1.Replace("&A", str);
+      string numberText = this.d_Display_c[0] + "番";
+      string currentPart = this.bouYoTXT1.Replace("&A", numberText);
       if (this.d_Display_c[0] == "")
-        input1 = " ";
-      str = "";
+        currentPart = " ";
+      numberText = "";
       for (int index = 1; index <= 8; ++index)
       {
         if (this.d_Display_c[index] != "")
-          str = str + this.d_Display_c[index] + "番、、";
+          numberText = numberText + this.d_Display_c[index] + "番、、";
       }
-      string input2 = !(str == "") ? this.bouYoTXT2.Replace("&B", str) : " ";
-      this.yomi01 = input1 + input2;
+      string waitingPart = numberText != "" ? this.bouYoTXT2.Replace("&B", numberText) : " ";
+      this.yomi01 = currentPart + waitingPart;
       if (this.yomi01 == "")
         this.yomi01 = " ";
       this.yomi02 = this.yomi01 + " ";
@@ -248,7 +234,7 @@ namespace KenKenTyu200K
       };
       // The dialog result is ignored; whatever is left in strParam is applied, even after a
       // cancel.
-      int num = (int) waitingTimeBoard.ShowDialog((IWin32Window) this);
+      waitingTimeBoard.ShowDialog(this);
       this.button1003.Text = waitingTimeBoard.strParam;
       if (this.resolution == 0)
         this.formDSP.textBox9.Text = waitingTimeBoard.strParam;
@@ -269,7 +255,7 @@ namespace KenKenTyu200K
       {
         strParam = this.button1003.Text
       };
-      int num = (int) waitingTimeBoard.ShowDialog((IWin32Window) this);
+      waitingTimeBoard.ShowDialog(this);
       this.button1003.Text = waitingTimeBoard.strParam;
       this.button1023.SendToBack();
       if (this.resolution == 0)
@@ -291,12 +277,12 @@ namespace KenKenTyu200K
       ConfigBoard configBoard = new ConfigBoard();
       // The old mot_Comb3 is remembered so Batch_finished runs only when that setting changed in
       // the dialog.
-      int num1 = this.mot_Comb3;
-            int num2 = (int) configBoard.ShowDialog((IWin32Window) this);
+      int temp_style1 = this.mot_Comb3;
+      configBoard.ShowDialog(this);
       configBoard.Dispose();
       this.main_textRead();
       this.main_readdataSet();
-      if (this.mot_Comb3 != num1)
+      if (this.mot_Comb3 != temp_style1)
         this.Batch_finished();
       // Seconds per picture come from mot_Comb7 as 4 + 4*n. For example, n=2 gives 12000 ms and
       // "12 秒/枚".
@@ -344,14 +330,14 @@ namespace KenKenTyu200K
       this.yomiageTEXT();
       // When the signature equals the startup value, nothing needs a restart and the method
       // returns here.
-      if (!(this.resultExit != this.reStart_value))
+      if (this.resultExit == this.reStart_value)
         return;
-       ConfirmExit confirmExit = new ConfirmExit();
+      ConfirmExit confirmExit = new ConfirmExit();
       confirmExit.button3.BackColor = Color.LightCoral;
       confirmExit.textBox1.BackColor = Color.MistyRose;
       confirmExit.textBox1.TextAlign = HorizontalAlignment.Left;
       confirmExit.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
-      confirmExit.ShowDialog((IWin32Window) this);
+      confirmExit.ShowDialog(this);
       switch (confirmExit.DialogResult)
       {
         case DialogResult.OK:
@@ -376,7 +362,7 @@ namespace KenKenTyu200K
       confirmExit.textBox1.BackColor = Color.LightBlue;
       confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
       confirmExit.textBox1.Text = "終了しますか？";
-      confirmExit.ShowDialog((IWin32Window) this);
+      confirmExit.ShowDialog(this);
       switch (confirmExit.DialogResult)
       {
         case DialogResult.OK:
@@ -408,7 +394,7 @@ namespace KenKenTyu200K
           this.Button1001.Focus();
           CheckMessage checkMessage = new CheckMessage();
           checkMessage.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-          int num = (int) checkMessage.ShowDialog((IWin32Window) this);
+          checkMessage.ShowDialog(this);
         }
       }
       this.Close();
