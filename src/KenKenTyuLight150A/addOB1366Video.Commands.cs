@@ -318,7 +318,7 @@ namespace KenKenTyuLight150A
             // "3" and "5" give "3番、、5番、、".
             for (int k = 1; k <= 8; k++)
             {
-                if (!(d_Display_c[k] == ""))
+                if (d_Display_c[k] != "")
                 {
                     yomi11 = yomi11 + d_Display_c[k] + "番、、";
                 }

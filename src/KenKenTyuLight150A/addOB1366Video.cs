@@ -63,13 +63,12 @@ namespace KenKenTyuLight150A
         /// </summary>
         private void addOB1366Video_Load(object sender, EventArgs e)
         {
-            main_textRead();//ê›íËìoò^ÇÃì«çûÇ›
-            main_readdataSet();//ê›íË
-            set_initial();//ï°êîâÊñ ñ≥å¸Çê›íË
+            main_textRead();
+            main_readdataSet();
+            set_initial();
 
-            //ï°êîâÊñ ëŒâûÇÃï∂éöï\é¶ñ@
 
-            if (iCount == 1)//ÉÇÉjÉ^ÇPñáÇµÇ©ê⁄ë±Ç≥ÇÍÇƒÇ¢Ç»Ç¢ó·äOèàóù
+            if (iCount == 1)
             {
                 Screen scr = Screen.AllScreens[0];
             }
@@ -78,7 +77,7 @@ namespace KenKenTyuLight150A
 
                 // Setting 0 puts the board on the second monitor; any other value puts it on the
                 // primary. With a single monitor, the boards keep their default start position.
-                if (mot_Comb9 == 0) // Ç¢ÇøÇÒÇ»ÇﬁÇÊÇ§Ç∆Ç¢Ç§ëI
+                if (mot_Comb9 == 0)
                 {
                     Screen scr = Screen.AllScreens[1];
                     formDSP.StartPosition = FormStartPosition.Manual;
@@ -99,12 +98,10 @@ namespace KenKenTyuLight150A
 
                 }
             }
-            //ï°êîâÊñ êßå‰íl
             ControlNameSet();
-            subDSP_suji();//ï°êîâÊñ êÿë÷
-            Batch_finished(); //ê›íËÇÌÇπé©ìÆçXêV
-            //ï™óﬁì‡óeÇÃï\é¶
-            subDSP_moji();//ï™óﬁï\é¶
+            subDSP_suji();
+            Batch_finished();
+            subDSP_moji();
             formDSP.textBox81.Text = Form_Color;
             formDSP1280.textBox81.Text = Form_Color;
 
@@ -138,13 +135,13 @@ namespace KenKenTyuLight150A
             // same flag.
             if (resolution == 0)
             {
-                formDSP.Show();//ï°êîâÊñ ï\é¶
+                formDSP.Show();
             }
             else
             {
-                formDSP1280.Show();//ï°êîâÊñ ï\é¶
+                formDSP1280.Show();
             }
-            if (Directory.Exists(up_path))//éwíË Ç≥ÇÍÇΩè„åÿÉfÉBÉåÉNÉgÉäÇ™é¿ç]Ç≥ÇÍÇƒÇ¢ÇÈ
+            if (Directory.Exists(up_path))
             {
             }
             else
@@ -157,16 +154,15 @@ namespace KenKenTyuLight150A
                     this.ActiveControl = (System.Windows.Forms.Control)Button1001;
                     CheckMessage f_regist2 = new CheckMessage();
                     f_regist2.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
-                    f_regist2.ShowDialog(this);//ã≠êßì]ëó 
+                    f_regist2.ShowDialog(this);
 
-                    up_path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;//åªç›é¿çsíÜÇÃexeÉtÉ@ÉCÉãÇ™Ç†ÇÈÉfÉBÉåÉNÉgÉäÇÉZÉbÉg
+                    up_path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 }
             }
 
             // timer4 fires once after load, so the first capture happens after the board has been
             // shown and drawn.
             timer4.Start();
-            //éÊÇËä‘
             VideoSet();
 
             Memo_set();
@@ -174,8 +170,8 @@ namespace KenKenTyuLight150A
 
         void set_initial()
         {
-            bTN[0] = 1;//ëIëÇÃò\é¶ê›íË
-            bTN[1001] = 0;//ëIëÇÃò\é¶ê›íË
+            bTN[0] = 1;
+            bTN[1001] = 0;
             diff = 2;
             update_time = "更新時間";
 
@@ -201,7 +197,6 @@ namespace KenKenTyuLight150A
         {
             if (main_subline[34].Substring(0, 1) == "1")
             {
-                //âÊëúîwåiÇè¡Ç∑
                 button2000.BackgroundImage = null;//1
                 button2001.BackgroundImage = null;//2
                 button2002.BackgroundImage = null;//3
@@ -222,10 +217,10 @@ namespace KenKenTyuLight150A
         /// </summary>
         void VideoSet()
         {
-            string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;//ëIëÇÃò\é¶ê›íË
-            string mp4_Path = Path.Combine(appName, "mp4Video");//é¿çsÉpÉXÇ÷ñ⁄ìIÇÃÉtÉHÉãÉ_Ç÷ÇÃÉpÉXê⁄ì¸
+            string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            string mp4_Path = Path.Combine(appName, "mp4Video");
 
-            playList = Directory.GetFiles(mp4_Path, "*.mp4", SearchOption.AllDirectories);//ëIëÇÃò\é¶ê›íË
+            playList = Directory.GetFiles(mp4_Path, "*.mp4", SearchOption.AllDirectories);
             MP4_NUM = playList.Length;
 
             axWindowsMediaPlayer1.stretchToFit = true;
@@ -281,14 +276,14 @@ namespace KenKenTyuLight150A
         }
 
         /// <summary>
-        /// WMP play state 8 is MediaEnded and 10 is Ready. Every state re-applies mute, because the
-        /// console player must stay silent, and re-applies the pause setting from textBox1011.
+        /// Every play state re-applies mute, because the console player must stay silent, and
+        /// re-applies the pause setting from textBox1011.
         /// </summary>
         private void axWindowsMediaPlayer1_PlayStateChange(object sender, AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e)
         {
             switch (e.newState)
             {
-                case 8://MediaEnded éÊÇËä‘çƒê∂èIóπÆû1ï«Ç»ÇΩÇÁéüÇåƒÇ—èoÇ∑
+                case (int)WMPLib.WMPPlayState.wmppsMediaEnded:
 
                     axWindowsMediaPlayer1.settings.mute = true;
 
@@ -302,13 +297,13 @@ namespace KenKenTyuLight150A
                     }
                     // nowPlayNum already points at the next file, because it was advanced after
                     // the previous URL was set.
-                    axWindowsMediaPlayer1.URL = playList[nowPlayNum];//éüÇíTÇπ
-                    playNumIncrement1();//éüÇ÷
+                    axWindowsMediaPlayer1.URL = playList[nowPlayNum];
+                    playNumIncrement1();
 
                     break;
 
 
-                case 10://é¿çsíÜÆû2
+                case (int)WMPLib.WMPPlayState.wmppsReady:
                     axWindowsMediaPlayer1.settings.mute = true;
                     if (textBox1011.Text == "1")
                     {
@@ -342,10 +337,9 @@ namespace KenKenTyuLight150A
         /// </summary>
         void playNumIncrement1()
         {
-            //éüÇ÷
             nowPlayNum++;
 
-            if (!(nowPlayNum < MP4_NUM))
+            if (nowPlayNum >= MP4_NUM)
             {
                 nowPlayNum = 0;
             }
@@ -394,7 +388,7 @@ namespace KenKenTyuLight150A
         /// </summary>
         void main_textRead()
         {
-            string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;//ëIëÇÃò\é¶ê›íË:ê›íËÉtÉ@ÉCÉãÇàÍéûèÍèä
+            string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             string configFileF = null;
 
             configFileF = Path.Combine(appName, "configPLUS260H.ini");
@@ -417,7 +411,7 @@ namespace KenKenTyuLight150A
         void main_readdataSet()
         {
             string[] Kubun = new string[5];
-            string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;//ëIëÇÃò\é¶ê›íË
+            string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
             Kubun[1] = main_subline[1];
             Kubun[2] = main_subline[2];
@@ -426,10 +420,9 @@ namespace KenKenTyuLight150A
 
             // Line 15 holds the thousands digit in its first character and a label from its third
             // character onward. The digit is added as a ×1000 offset to every shown number.
-            ST_number[1] = main_subline[15].Substring(2, main_subline[15].Length - 2);//é©å»
-            ST_number[2] = main_subline[15].Substring(0, 1);//åÖêî
+            ST_number[1] = main_subline[15].Substring(2, main_subline[15].Length - 2);
+            ST_number[2] = main_subline[15].Substring(0, 1);
 
-            //ê›íËÉÅÉçãLçs
             textBox11.Text = main_subline[8] + "\u3000" + main_subline[9];
             textBox12.Text = main_subline[11] + "\u3000" + main_subline[12];
             textBox13.Text = ST_number[1];
@@ -483,50 +476,50 @@ namespace KenKenTyuLight150A
 
             mdata[1] = int.Parse(main_subline[28].Substring(12, 5));//à íu
             mdata[2] = int.Parse(main_subline[28].Substring(23, 5));
-            mdata[3] = int.Parse(main_subline[28].Substring(34, 5));//ëÂÇ´Ç≥
+            mdata[3] = int.Parse(main_subline[28].Substring(34, 5));
             mdata[4] = int.Parse(main_subline[28].Substring(45, 5));
 
-            mdata[5] = int.Parse(main_subline[28].Substring(56, 3));//î≠êFïîï™
+            mdata[5] = int.Parse(main_subline[28].Substring(56, 3));
             mdata[6] = int.Parse(main_subline[28].Substring(65, 3));
             mdata[7] = int.Parse(main_subline[28].Substring(74, 3));
 
-            mdata[8] = int.Parse(main_subline[28].Substring(83, 3));//ï∂éöêFïîï™
+            mdata[8] = int.Parse(main_subline[28].Substring(83, 3));
             mdata[9] = int.Parse(main_subline[28].Substring(92, 3));
             mdata[10] = int.Parse(main_subline[28].Substring(101, 3));
 
             fSize1 = float.Parse(main_subline[28].Substring(110, 6));
-            mText[1] = main_subline[28].Substring(0, 6);//ï\é¶é©å»
+            mText[1] = main_subline[28].Substring(0, 6);
             mText[2] = main_subline[28].Substring(122);
             mText[3] = main_subline[29].Substring(0);
             // "$|" stands for a line break in the stored memo text.
-            mText[3] = mText[3].Replace("$|", "\r\n");//âÊñ ÇÕâ¸çsÇ≈ì¸ÇÈÅB
+            mText[3] = mText[3].Replace("$|", "\r\n");
 
             mdata[11] = int.Parse(main_subline[30].Substring(12, 5));//à íu
             mdata[12] = int.Parse(main_subline[30].Substring(23, 5));
-            mdata[13] = int.Parse(main_subline[30].Substring(34, 5));//ëÂÇ´Ç≥
+            mdata[13] = int.Parse(main_subline[30].Substring(34, 5));
             mdata[14] = int.Parse(main_subline[30].Substring(45, 5));
 
-            mdata[15] = int.Parse(main_subline[30].Substring(56, 3));//î≠êFïîï™
+            mdata[15] = int.Parse(main_subline[30].Substring(56, 3));
             mdata[16] = int.Parse(main_subline[30].Substring(65, 3));
             mdata[17] = int.Parse(main_subline[30].Substring(74, 3));
 
-            mdata[18] = int.Parse(main_subline[30].Substring(83, 3));//ï∂éöêFïîï™
+            mdata[18] = int.Parse(main_subline[30].Substring(83, 3));
             mdata[19] = int.Parse(main_subline[30].Substring(92, 3));
             mdata[20] = int.Parse(main_subline[30].Substring(101, 3));
 
             fSize2 = float.Parse(main_subline[30].Substring(110, 6));
-            mText[4] = main_subline[30].Substring(0, 6);//ï\é¶é©å»
+            mText[4] = main_subline[30].Substring(0, 6);
 
             mText[5] = main_subline[30].Substring(122);
             mText[6] = main_subline[31].Substring(0);
-            mText[6] = mText[6].Replace("$|", "\r\n");//âÊñ ÇÕâ¸çsÇ≈ì¸ÇÈÅB
+            mText[6] = mText[6].Replace("$|", "\r\n");
 
             // A memo left open last time is reopened at startup.
-            if (mText[1] == "opened")//ÇﬁÇ…ÇµÇΩÇ‡ÇÃÇÇ‡Ç§àÍìx
+            if (mText[1] == "opened")
             {
                 MEMO1_Load();
             }
-            if (mText[4] == "opened")//ÇﬁÇ…ÇµÇΩÇ‡ÇÃÇÇ‡Ç§àÍìx
+            if (mText[4] == "opened")
             {
                 MEMO2_Load();
             }
@@ -615,7 +608,7 @@ namespace KenKenTyuLight150A
 
             }
         }
-        void d_set_max()//èÄîıíÜÇµÇ∏Ç¬ÇäÓèÄÇ…
+        void d_set_max()
         {
 
             BF_Display_c[0] = d_Display_c[0];
@@ -626,7 +619,7 @@ namespace KenKenTyuLight150A
             // numbers from 1. Example: 1 to 5 marked and 6 unmarked gives 5. bTN[1001] is kept 0,
             // so when 1 to 1000 are all marked the result is 1000.
             Break_num = 1001;
-            for (int i = 1001; i >= 1; i--)//ÇPÇOÇOÇOÇ©ÇÁ1Ç‹Ç≈ç~èáÇ…1Ç©Ç÷ÇµÇƒÇ≠
+            for (int i = 1001; i >= 1; i--)
             {
 
                 if (bTN[i] == 0)
@@ -638,7 +631,6 @@ namespace KenKenTyuLight150A
             int Umax;
 
 
-            //åÖêîâ¡éZ
             Umax = Break_num;
             comb1 = int.Parse(ST_number[2]);
             // The thousands digit from the settings is added to the run end. Example: digit 2 and
@@ -653,7 +645,7 @@ namespace KenKenTyuLight150A
             // current slot stays blank; 1000 still shows because d is 1.
             if (c == 0 && d < 1)
             {
-                d_Display_c[0] = "";//ãÛîíídóv
+                d_Display_c[0] = "";
             }
 
 
@@ -669,7 +661,7 @@ namespace KenKenTyuLight150A
             int i, j;
             int[] mS = new int[10];
 
-            for (i = 1; i <= 8; i++)//ïœêîèâä˙âª
+            for (i = 1; i <= 8; i++)
             {
                 // 10001 marks an empty slot. It sorts after any real number up to 1000, so blanks
                 // end up at the back.
@@ -679,7 +671,7 @@ namespace KenKenTyuLight150A
 
             // mS[0] stays 0 so that after the sort it remains in front and slots 1 to 9 keep the
             // collected numbers in order.
-            mS[0] = 0;//0ÇÕÇ±ÇÃÇ‹Ç‹Ç≈
+            mS[0] = 0;
 
             i = Break_num + 1;
             j = 1;
@@ -705,13 +697,13 @@ namespace KenKenTyuLight150A
             // found. It becomes the empty marker here, so the check below reads it the same way.
             if (mS[9] == 0)
             {
-                mS[9] = 10001;//æ≥Ë≈Ï°ÇÃÇ≈É_Å[Äœê≏
+                mS[9] = 10001;
             }
 
             Array.Sort(mS);
             // After the sort, a real value in the last slot means at least nine waiting numbers
             // exist, and the ninth one onward cannot be shown.
-            if (!(mS[9] == 10001))
+            if (mS[9] != 10001)
             {
                 textBox14.Text = str_overNum + " 番から表示されません";
                 textBox14.Visible = true;
@@ -731,9 +723,9 @@ namespace KenKenTyuLight150A
                 d_Display_c[i] = Umax.ToString().Trim();
 
                 // Empty slots show as blank text, not as the marker plus the thousands offset.
-                if (mS[i] == 10001)// 10001Ç©ÇÁB1000 = 10 äélîªíË
+                if (mS[i] == 10001)
                 {
-                    d_Display_c[i] = "";//ãÛîíídóv
+                    d_Display_c[i] = "";
                 }
 
 
@@ -833,7 +825,7 @@ namespace KenKenTyuLight150A
         /// Example: 3 marks 1 to 300 and colours tabPage1 to tabPage3. Those buttons are painted
         /// Salmon even though their state is 1.
         /// </summary>
-        void Batch_finished()//ê›íËÇÌÇπé©ìÆçXêV
+        void Batch_finished()
         {
             int mot_meisu;
             string mot_meisu_str;
@@ -847,7 +839,6 @@ namespace KenKenTyuLight150A
                 bTN[i] = 0;
             }
 
-            //ëSÉ{É^ÉìêFÉäÉZÉbÉg
             foreach (TabPage tabPage in TabControl1.TabPages)
             {
                 foreach (Control ctr in tabPage.Controls)
@@ -925,7 +916,6 @@ namespace KenKenTyuLight150A
 
         void PlaySound()
         {
-            //ÇoÇ·Ç‡Ç…çƒê∂
             string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             string configFileF;
             configFileF = Path.Combine(appName, "chime00.wav");
@@ -981,7 +971,7 @@ namespace KenKenTyuLight150A
                 ControlName[j].ForeColor = Color.Black;
             }
 
-            for (int i = 1; i <= 8; i++)//ïœÇÈÇ©í≤Ç◊Çƒï\é¶ÉåÉxÉã
+            for (int i = 1; i <= 8; i++)
             {
                 for (int j = 1; j <= 8; j++)
                 {
@@ -1020,7 +1010,7 @@ namespace KenKenTyuLight150A
         /// </summary>
         void CaptureSelect()
         {
-            if (!(iCount == 1))//ÉÇÉjÉ^ÇPñáÇµÇ©ê⁄ë±Ç≥ÇÍÇƒÇ¢Ç»Ç¢ó·äOèàóù
+            if (iCount != 1)
             {
                 if (mot_Comb9 == 0)
                 {
@@ -1036,10 +1026,10 @@ namespace KenKenTyuLight150A
         void Secondary_Num_Capture()
         {
             Screen scr = Screen.AllScreens[1];
-            int x1 = scr.Bounds.X; //ï°êîâÊñ ç∂ÇÃç¿ïW
-            int y1 = scr.Bounds.Y; // ï°êîâÊñ è„ÇÃç¿ïW
-            int width_c = scr.Bounds.Width;//ëVâÊñ ïù
-            int height_c = scr.Bounds.Height;//ëVâÊñ çÇÇ≥
+            int x1 = scr.Bounds.X;
+            int y1 = scr.Bounds.Y;
+            int width_c = scr.Bounds.Width;
+            int height_c = scr.Bounds.Height;
             // The bitmap matches the screen bounds, and the screen's origin is copied to the
             // bitmap's origin.
             using (Bitmap bmp = new Bitmap(width_c, height_c))
@@ -1075,7 +1065,7 @@ namespace KenKenTyuLight150A
 
                             CheckMessage f_regist2 = new CheckMessage();
                             f_regist2.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            f_regist2.ShowDialog(this);//ã≠êßì]ëó 
+                            f_regist2.ShowDialog(this);
                         }
                     }
 
@@ -1087,10 +1077,10 @@ namespace KenKenTyuLight150A
         void Primary_Num_Capture()
         {
             Screen scr = Screen.AllScreens[0];
-            int x1 = scr.Bounds.X; //ï°êîâÊñ ç∂ÇÃç¿ïW
-            int y1 = scr.Bounds.Y; // ï°êîâÊñ è„ÇÃç¿ïW
-            int width_c = scr.Bounds.Width;//ëVâÊñ ïù
-            int height_c = scr.Bounds.Height;//ëVâÊñ çÇÇ≥
+            int x1 = scr.Bounds.X;
+            int y1 = scr.Bounds.Y;
+            int width_c = scr.Bounds.Width;
+            int height_c = scr.Bounds.Height;
             using (Bitmap bmp = new Bitmap(width_c, height_c))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -1124,7 +1114,7 @@ namespace KenKenTyuLight150A
 
                             CheckMessage f_regist2 = new CheckMessage();
                             f_regist2.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            f_regist2.ShowDialog(this);//ã≠êßì]ëó 
+                            f_regist2.ShowDialog(this);
                         }
                     }
 
@@ -1225,7 +1215,7 @@ namespace KenKenTyuLight150A
         /// </summary>
         private void timer4_Tick(object sender, EventArgs e)
         {
-            timer4.Stop();//àÍâÒÇæÇØé¿çsÇ∑ÇÈ
+            timer4.Stop();
 
             CaptureSelect();
         }
@@ -1237,11 +1227,9 @@ namespace KenKenTyuLight150A
         }
 
 
-        //ÉÅÉÇÅ@Ç¬Ç«ÇŒÇÈ
 
-        //ÉÅÉÇÇP
 
-        private void button1015_Click(object sender, EventArgs e)//ÉÅÉÇÇP
+        private void button1015_Click(object sender, EventArgs e)
         {
             // Only one memo 1 window exists at a time; a new one is made only when none exists or
             // it was closed.
@@ -1273,19 +1261,19 @@ namespace KenKenTyuLight150A
                 mText[1] = "closed";
                 mdata[1] = 400;//à íu
                 mdata[2] = 0;
-                mdata[3] = 300;//ëÂÇ´Ç≥
+                mdata[3] = 300;
                 mdata[4] = 105;
 
-                mdata[5] = 255;//î≠êFïîï™
+                mdata[5] = 255;
                 mdata[6] = 255;
                 mdata[7] = 128;
 
-                mdata[8] = 0;//ï∂éöêFïîï™
+                mdata[8] = 0;
                 mdata[9] = 0;
                 mdata[10] = 0;
 
                 fSize1 = 18;
-                mText[2] = "Yu Gothic UI";//ï∂éöÇÃÉtÉHÉìÉg
+                mText[2] = "Yu Gothic UI";
 
 
             }
