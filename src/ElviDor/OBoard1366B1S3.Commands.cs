@@ -8,7 +8,7 @@ using TalnoNia;
 
 namespace ElviDor
 {
-    public partial class OBoard1366B1S3 : Form //②
+    public partial class OBoard1366B1S3 : Form
     {
         /// <summary>
         /// Saves both memo windows and the other settings lines to configPLUS260H.ini in the
