@@ -18,65 +18,58 @@ namespace ElviDor
         {
             // Limits come from the screen this panel is on, and they are applied to both memo
             // windows, whichever screen those are on.
-            Screen s = Screen.FromControl(this);
-            int L_width = s.Bounds.Width;
-            int L_height = s.Bounds.Height;
-            int horiPosi = L_width - 100;
-            int virPosi = L_height - 30;
+            Screen currentScreen = Screen.FromControl(this);
+            int screenWidth = currentScreen.Bounds.Width;
+            int screenHeight = currentScreen.Bounds.Height;
+            int xMax = screenWidth - 100;
+            int yMax = screenHeight - 30;
 
             if (fm1 != null && !fm1.IsDisposed)
             {
-                string alt1st01L1, wei2nd01T1, aft1w, sev1h;
-                alt1st01L1 = fm1.Location.X.ToString();
-                wei2nd01T1 = fm1.Location.Y.ToString();
-                aft1w = fm1.Width.ToString();
-                sev1h = fm1.Height.ToString();
+                string posx1, posy1, widt1, heig1;
+                posx1 = fm1.Location.X.ToString();
+                posy1 = fm1.Location.Y.ToString();
+                widt1 = fm1.Width.ToString();
+                heig1 = fm1.Height.ToString();
                 // A window dragged past the left or top edge is saved at 0, and one past the right
                 // or bottom edge at 100 and 30 pixels in from it, so it reopens on screen. Example
                 // on a 1366x768 screen: X 1400 becomes 1266 and Y 900 becomes 738.
-                if (int.Parse(alt1st01L1) < 0) { alt1st01L1 = "0    "; }
-                if (int.Parse(alt1st01L1) > horiPosi) { alt1st01L1 = horiPosi.ToString().PadRight(5, ' '); }
+                if (int.Parse(posx1) < 0) { posx1 = "0    "; }
+                if (int.Parse(posx1) > xMax) { posx1 = xMax.ToString().PadRight(5, ' '); }
 
-                if (int.Parse(wei2nd01T1) < 0) { wei2nd01T1 = "0    "; }
-                if (int.Parse(wei2nd01T1) > virPosi) { wei2nd01T1 = virPosi.ToString().PadRight(5, ' '); }
+                if (int.Parse(posy1) < 0) { posy1 = "0    "; }
+                if (int.Parse(posy1) > yMax) { posy1 = yMax.ToString().PadRight(5, ' '); }
 
                 // The saved width and height are cut so the window fits between its clamped
                 // position and the screen edge. Example: X 1266 on a 1366-wide screen allows a
                 // width of at most 100.
-                int L_width1 = L_width - int.Parse(alt1st01L1);
-                int L_height1 = L_height - int.Parse(wei2nd01T1);
-                if (L_width1 < int.Parse(aft1w)) { aft1w = L_width1.ToString().PadRight(5, ' '); }
-                if (L_height1 < int.Parse(sev1h)) { sev1h = L_height1.ToString().PadRight(5, ' '); }
-                Color cl1 = fm1.textBox1.BackColor;
-                byte R01 = cl1.R;
-                byte G01 = cl1.G;
-                byte B01 = cl1.B;
-                string cl2 = R01.ToString();
-                string cl3 = G01.ToString();
-                string cl4 = B01.ToString();
+                int wroute = screenWidth - int.Parse(posx1);
+                int hroute = screenHeight - int.Parse(posy1);
+                if (wroute < int.Parse(widt1)) { widt1 = wroute.ToString().PadRight(5, ' '); }
+                if (hroute < int.Parse(heig1)) { heig1 = hroute.ToString().PadRight(5, ' '); }
+                Color color1 = fm1.textBox1.BackColor;
+                string bgcR = color1.R.ToString();
+                string bgcG = color1.G.ToString();
+                string bgcB = color1.B.ToString();
 
-                Color cl2_1 = fm1.textBox1.ForeColor;
-                byte R02 = cl2_1.R;
-                byte G02 = cl2_1.G;
-                byte B02 = cl2_1.B;
-                string cl02 = R02.ToString();
-                string cl03 = G02.ToString();
-                string cl04 = B02.ToString();
+                Color color2 = fm1.textBox1.ForeColor;
+                string fgcR = color2.R.ToString();
+                string fgcG = color2.G.ToString();
+                string fgcB = color2.B.ToString();
 
-                float Siz01 = fm1.textBox1.Font.Size;
-                string Siz01s = Siz01.ToString("F2");
-                string FontN = fm1.textBox1.Font.Name;
-                string TXT001 = fm1.textBox1.Text;
+                string txtSize = fm1.textBox1.Font.Size.ToString("F2");
+                string txtName = fm1.textBox1.Font.Name;
+                string memoText = fm1.textBox1.Text;
                 // Line breaks are stored as "$|" so the memo text stays on one line of the
                 // settings file.
-                TXT001 = TXT001.Replace("\r\n", "$|");
+                memoText = memoText.Replace("\r\n", "$|");
                 // Values are right-padded so every field keeps a fixed width: coordinates and
                 // sizes 5 characters, colour channels 3, font size 6 ("18.00 "). A value wider
                 // than its pad is written unpadded, which shifts every later field.
-                main_line[28] = "Memo1_Conf:opened*PosX:" + alt1st01L1.PadRight(5, ' ') + "*PosY:" + wei2nd01T1.PadRight(5, ' ') + "*Widt:" + aft1w.PadRight(5, ' ') + "*Heig:" + sev1h.PadRight(5, ' ')
-                    + "*tBcR:" + cl2.PadRight(3, ' ') + "*tBcG:" + cl3.PadRight(3, ' ') + "*tBcB:" + cl4.PadRight(3, ' ') + "*tFcR:" + cl02.PadRight(3, ' ') + "*tFcG:" + cl03.PadRight(3, ' ') + "*tFcB:" + cl04.PadRight(3, ' ')
-                    + "*Size:" + Siz01s.PadRight(6, ' ') + "*Name:" + FontN;
-                main_line[29] = "Memo1_Text:" + TXT001;
+                main_line[28] = "Memo1_Conf:opened*PosX:" + posx1.PadRight(5, ' ') + "*PosY:" + posy1.PadRight(5, ' ') + "*Widt:" + widt1.PadRight(5, ' ') + "*Heig:" + heig1.PadRight(5, ' ')
+                    + "*tBcR:" + bgcR.PadRight(3, ' ') + "*tBcG:" + bgcG.PadRight(3, ' ') + "*tBcB:" + bgcB.PadRight(3, ' ') + "*tFcR:" + fgcR.PadRight(3, ' ') + "*tFcG:" + fgcG.PadRight(3, ' ') + "*tFcB:" + fgcB.PadRight(3, ' ')
+                    + "*Size:" + txtSize.PadRight(6, ' ') + "*Name:" + txtName;
+                main_line[29] = "Memo1_Text:" + memoText;
                 // The memo window is closed and disposed after its state is read, so this method
                 // also shuts both memo windows.
                 fm1.Close();
@@ -91,46 +84,39 @@ namespace ElviDor
             }
             if (fm2 != null && !fm2.IsDisposed)
             {
-                string alt1st02L1, wei2nd02T1, aft2w, sev2h;
-                alt1st02L1 = fm2.Location.X.ToString();
-                wei2nd02T1 = fm2.Location.Y.ToString();
-                aft2w = fm2.Width.ToString();
-                sev2h = fm2.Height.ToString();
-                if (int.Parse(alt1st02L1) < 0) { alt1st02L1 = "0    "; }
-                if (int.Parse(alt1st02L1) > horiPosi) { alt1st02L1 = horiPosi.ToString().PadRight(5, ' '); }
+                string posx2, posy2, widt2, heig2;
+                posx2 = fm2.Location.X.ToString();
+                posy2 = fm2.Location.Y.ToString();
+                widt2 = fm2.Width.ToString();
+                heig2 = fm2.Height.ToString();
+                if (int.Parse(posx2) < 0) { posx2 = "0    "; }
+                if (int.Parse(posx2) > xMax) { posx2 = xMax.ToString().PadRight(5, ' '); }
 
-                if (int.Parse(wei2nd02T1) < 0) { wei2nd02T1 = "0    "; }
-                if (int.Parse(wei2nd02T1) > virPosi) { wei2nd02T1 = virPosi.ToString().PadRight(5, ' '); }
+                if (int.Parse(posy2) < 0) { posy2 = "0    "; }
+                if (int.Parse(posy2) > yMax) { posy2 = yMax.ToString().PadRight(5, ' '); }
 
-                int L_width1 = L_width - int.Parse(alt1st02L1);
-                int L_height1 = L_height - int.Parse(wei2nd02T1);
-                if (L_width1 < int.Parse(aft2w)) { aft2w = L_width1.ToString().PadRight(5, ' '); }
-                if (L_height1 < int.Parse(sev2h)) { sev2h = L_height1.ToString().PadRight(5, ' '); }
-                Color cl1 = fm2.textBox1.BackColor;
-                byte R01 = cl1.R;
-                byte G01 = cl1.G;
-                byte B01 = cl1.B;
-                string cl2 = R01.ToString();
-                string cl3 = G01.ToString();
-                string cl4 = B01.ToString();
+                int wroute = screenWidth - int.Parse(posx2);
+                int hroute = screenHeight - int.Parse(posy2);
+                if (wroute < int.Parse(widt2)) { widt2 = wroute.ToString().PadRight(5, ' '); }
+                if (hroute < int.Parse(heig2)) { heig2 = hroute.ToString().PadRight(5, ' '); }
+                Color color1 = fm2.textBox1.BackColor;
+                string bgcR = color1.R.ToString();
+                string bgcG = color1.G.ToString();
+                string bgcB = color1.B.ToString();
 
-                Color cl2_1 = fm2.textBox1.ForeColor;
-                byte R02 = cl2_1.R;
-                byte G02 = cl2_1.G;
-                byte B02 = cl2_1.B;
-                string cl02 = R02.ToString();
-                string cl03 = G02.ToString();
-                string cl04 = B02.ToString();
+                Color color2 = fm2.textBox1.ForeColor;
+                string fgcR = color2.R.ToString();
+                string fgcG = color2.G.ToString();
+                string fgcB = color2.B.ToString();
 
-                float Siz01 = fm2.textBox1.Font.Size;
-                string Siz01s = Siz01.ToString("F2");
-                string FontN = fm2.textBox1.Font.Name;
-                string TXT001 = fm2.textBox1.Text;
-                TXT001 = TXT001.Replace("\r\n", "$|");
-                main_line[30] = "Memo2_Conf:opened*PosX:" + alt1st02L1.PadRight(5, ' ') + "*PosY:" + wei2nd02T1.PadRight(5, ' ') + "*Widt:" + aft2w.PadRight(5, ' ') + "*Heig:" + sev2h.PadRight(5, ' ')
-                    + "*tBcR:" + cl2.PadRight(3, ' ') + "*tBcG:" + cl3.PadRight(3, ' ') + "*tBcB:" + cl4.PadRight(3, ' ') + "*tFcR:" + cl02.PadRight(3, ' ') + "*tFcG:" + cl03.PadRight(3, ' ') + "*tFcB:" + cl04.PadRight(3, ' ')
-                    + "*Size:" + Siz01s.PadRight(6, ' ') + "*Name:" + FontN;
-                main_line[31] = "Memo2_Text:" + TXT001;
+                string txtSize = fm2.textBox1.Font.Size.ToString("F2");
+                string txtName = fm2.textBox1.Font.Name;
+                string memoText = fm2.textBox1.Text;
+                memoText = memoText.Replace("\r\n", "$|");
+                main_line[30] = "Memo2_Conf:opened*PosX:" + posx2.PadRight(5, ' ') + "*PosY:" + posy2.PadRight(5, ' ') + "*Widt:" + widt2.PadRight(5, ' ') + "*Heig:" + heig2.PadRight(5, ' ')
+                    + "*tBcR:" + bgcR.PadRight(3, ' ') + "*tBcG:" + bgcG.PadRight(3, ' ') + "*tBcB:" + bgcB.PadRight(3, ' ') + "*tFcR:" + fgcR.PadRight(3, ' ') + "*tFcG:" + fgcG.PadRight(3, ' ') + "*tFcB:" + fgcB.PadRight(3, ' ')
+                    + "*Size:" + txtSize.PadRight(6, ' ') + "*Name:" + txtName;
+                main_line[31] = "Memo2_Text:" + memoText;
                 fm2.Close();
                 fm2.Dispose();
             }

@@ -23,91 +23,80 @@ namespace ElviDor
         /// </summary>
         private void dataSet_and_wight()
         {
-            Screen screen = Screen.FromControl(this);
-            int screenWidth = screen.Bounds.Width;
-            int screenHeight = screen.Bounds.Height;
+            Screen currentScreen = Screen.FromControl(this);
+            int screenWidth = currentScreen.Bounds.Width;
+            int screenHeight = currentScreen.Bounds.Height;
 
 
             // Clamp limits keep a memo window's saved corner at least 100 px from the right edge
             // and 30 px from the bottom of the screen this form is on.
-            int w0 = screenWidth - 100;
-            int h0 = screenHeight - 30;
+            int xMax = screenWidth - 100;
+            int yMax = screenHeight - 30;
 
             if (fm1 != null && !fm1.IsDisposed)
             {
-                string e2A0 = fm1.Location.X.ToString();
-                string e4F0 = fm1.Location.Y.ToString();
-                string e7E0 = fm1.Width.ToString();
-                string siZ0 = fm1.Height.ToString();
+                string posx = fm1.Location.X.ToString();
+                string posy = fm1.Location.Y.ToString();
+                string widt = fm1.Width.ToString();
+                string heig = fm1.Height.ToString();
 
 
                 // A negative X becomes "0" padded to five characters. int.Parse accepts the
                 // trailing spaces, so the following checks still work on the padded text.
-                if (int.Parse(e2A0) < 0) { e2A0 = "0    "; }
-                if (int.Parse(e2A0) > w0) { e2A0 = w0.ToString().PadRight(5, ' '); }
+                if (int.Parse(posx) < 0) { posx = "0    "; }
+                if (int.Parse(posx) > xMax) { posx = xMax.ToString().PadRight(5, ' '); }
 
-                if (int.Parse(e4F0) < 0) { e4F0 = "0    "; }
-                if (int.Parse(e4F0) > h0) { e4F0 = h0.ToString().PadRight(5, ' '); }
+                if (int.Parse(posy) < 0) { posy = "0    "; }
+                if (int.Parse(posy) > yMax) { posy = yMax.ToString().PadRight(5, ' '); }
 
                 // The saved width is cut so the window ends at the screen edge. For example, on a
                 // 1920 px screen with X=1700 and width 300, the width becomes 220.
-                int w0diff = screenWidth - int.Parse(e2A0);
-                int h0diff = screenHeight - int.Parse(e4F0);
+                int wroute = screenWidth - int.Parse(posx);
+                int hroute = screenHeight - int.Parse(posy);
 
-                if (w0diff < int.Parse(e7E0)) { e7E0 = w0diff.ToString().PadRight(5, ' '); }
-                if (h0diff < int.Parse(siZ0)) { siZ0 = h0diff.ToString().PadRight(5, ' '); }
+                if (wroute < int.Parse(widt)) { widt = wroute.ToString().PadRight(5, ' '); }
+                if (hroute < int.Parse(heig)) { heig = hroute.ToString().PadRight(5, ' '); }
 
-                Color bbb2 = fm1.textBox1.BackColor;
-
-                byte rrr = bbb2.R;
-                byte ggg = bbb2.G;
-                byte bbb = bbb2.B;
-
-                string bbic_R = rrr.ToString();
-                string bbic_G = ggg.ToString();
-                string bbic_B = bbb.ToString();
+                Color color1 = fm1.textBox1.BackColor;
+                string bgcR = color1.R.ToString();
+                string bgcG = color1.G.ToString();
+                string bgcB = color1.B.ToString();
 
 
 
-                Color fff2 = fm1.textBox1.ForeColor;
-
-                byte RRR = fff2.R;
-                byte GGG = fff2.G;
-                byte BBB = fff2.B;
-
-                string fobi_R = RRR.ToString();
-                string fobi_G = GGG.ToString();
-                string fobi_B = BBB.ToString();
+                Color color2 = fm1.textBox1.ForeColor;
+                string fgcR = color2.R.ToString();
+                string fgcG = color2.G.ToString();
+                string fgcB = color2.B.ToString();
 
 
 
-                float fffsz = fm1.textBox1.Font.Size;
-                string fobi_sz = fffsz.ToString("F2");
+                string txtSize = fm1.textBox1.Font.Size.ToString("F2");
 
-                string fobi_fo = fm1.textBox1.Font.Name;
-                string memo1txt = fm1.textBox1.Text;
+                string txtName = fm1.textBox1.Font.Name;
+                string memo1 = fm1.textBox1.Text;
                 // Line breaks are stored as "$|" so the memo text stays on a single line of the
                 // ini file.
-                memo1txt = memo1txt.Replace("\r\n", "$|");
+                memo1 = memo1.Replace("\r\n", "$|");
 
                 // Each field is padded to a fixed width (5 for position and size, 3 for colour
                 // bytes, 6 for font size). Fixed widths keep every field in the same column. The
                 // font name comes last and is not padded, so it can be any length.
-                main_line[28] = "Memo1_Conf:opened*PosX:" + e2A0.PadRight(5, ' ') +
-                                             "*PosY:" + e4F0.PadRight(5, ' ') +
-                                             "*Widt:" + e7E0.PadRight(5, ' ') +
-                                             "*Heig:" + siZ0.PadRight(5, ' ') +
-                                             "*tBcR:" + bbic_R.PadRight(3, ' ') +
-                                             "*tBcG:" + bbic_G.PadRight(3, ' ') +
-                                             "*tBcB:" + bbic_B.PadRight(3, ' ') +
-                                             "*tFcR:" + fobi_R.PadRight(3, ' ') +
-                                             "*tFcG:" + fobi_G.PadRight(3, ' ') +
-                                             "*tFcB:" + fobi_B.PadRight(3, ' ') +
-                                             "*Size:" + fobi_sz.PadRight(6, ' ') +
-                                             "*Name:" + fobi_fo;
+                main_line[28] = "Memo1_Conf:opened*PosX:" + posx.PadRight(5, ' ') +
+                                             "*PosY:" + posy.PadRight(5, ' ') +
+                                             "*Widt:" + widt.PadRight(5, ' ') +
+                                             "*Heig:" + heig.PadRight(5, ' ') +
+                                             "*tBcR:" + bgcR.PadRight(3, ' ') +
+                                             "*tBcG:" + bgcG.PadRight(3, ' ') +
+                                             "*tBcB:" + bgcB.PadRight(3, ' ') +
+                                             "*tFcR:" + fgcR.PadRight(3, ' ') +
+                                             "*tFcG:" + fgcG.PadRight(3, ' ') +
+                                             "*tFcB:" + fgcB.PadRight(3, ' ') +
+                                             "*Size:" + txtSize.PadRight(6, ' ') +
+                                             "*Name:" + txtName;
 
 
-                main_line[29] = "Memo1_Text:" + memo1txt;
+                main_line[29] = "Memo1_Text:" + memo1;
 
                 // The window's state has already been copied into main_line, so closing it here
                 // loses nothing.
@@ -127,70 +116,59 @@ namespace ElviDor
             // Same capture for the second memo window, going into slots 30 and 31.
             if (fm2 != null && !fm2.IsDisposed)
             {
-                string e2A0 = fm2.Location.X.ToString();
-                string e4F0 = fm2.Location.Y.ToString();
-                string e7E0 = fm2.Width.ToString();
-                string siZ0 = fm2.Height.ToString();
+                string posx = fm2.Location.X.ToString();
+                string posy = fm2.Location.Y.ToString();
+                string widt = fm2.Width.ToString();
+                string heig = fm2.Height.ToString();
 
 
-                if (int.Parse(e2A0) < 0) { e2A0 = "0    "; }
-                if (int.Parse(e2A0) > w0) { e2A0 = w0.ToString().PadRight(5, ' '); }
+                if (int.Parse(posx) < 0) { posx = "0    "; }
+                if (int.Parse(posx) > xMax) { posx = xMax.ToString().PadRight(5, ' '); }
 
-                if (int.Parse(e4F0) < 0) { e4F0 = "0    "; }
-                if (int.Parse(e4F0) > h0) { e4F0 = h0.ToString().PadRight(5, ' '); }
+                if (int.Parse(posy) < 0) { posy = "0    "; }
+                if (int.Parse(posy) > yMax) { posy = yMax.ToString().PadRight(5, ' '); }
 
-                int w0diff = screenWidth - int.Parse(e2A0);
-                int h0diff = screenHeight - int.Parse(e4F0);
+                int wroute = screenWidth - int.Parse(posx);
+                int hroute = screenHeight - int.Parse(posy);
 
-                if (w0diff < int.Parse(e7E0)) { e7E0 = w0diff.ToString().PadRight(5, ' '); }
-                if (h0diff < int.Parse(siZ0)) { siZ0 = h0diff.ToString().PadRight(5, ' '); }
+                if (wroute < int.Parse(widt)) { widt = wroute.ToString().PadRight(5, ' '); }
+                if (hroute < int.Parse(heig)) { heig = hroute.ToString().PadRight(5, ' '); }
 
-                Color bbb2 = fm2.textBox1.BackColor;
-
-                byte rrr = bbb2.R;
-                byte ggg = bbb2.G;
-                byte bbb = bbb2.B;
-
-                string bbic_R = rrr.ToString();
-                string bbic_G = ggg.ToString();
-                string bbic_B = bbb.ToString();
+                Color color1 = fm2.textBox1.BackColor;
+                string bgcR = color1.R.ToString();
+                string bgcG = color1.G.ToString();
+                string bgcB = color1.B.ToString();
 
 
 
-                Color fff2 = fm2.textBox1.ForeColor;
-
-                byte RRR = fff2.R;
-                byte GGG = fff2.G;
-                byte BBB = fff2.B;
-
-                string fobi_R = RRR.ToString();
-                string fobi_G = GGG.ToString();
-                string fobi_B = BBB.ToString();
+                Color color2 = fm2.textBox1.ForeColor;
+                string fgcR = color2.R.ToString();
+                string fgcG = color2.G.ToString();
+                string fgcB = color2.B.ToString();
 
 
 
-                float fffsz = fm2.textBox1.Font.Size;
-                string fobi_sz = fffsz.ToString("F2");
+                string txtSize = fm2.textBox1.Font.Size.ToString("F2");
 
-                string fobi_fo = fm2.textBox1.Font.Name;
-                string memo2txt = fm2.textBox1.Text;
-                memo2txt = memo2txt.Replace("\r\n", "$|");
+                string txtName = fm2.textBox1.Font.Name;
+                string memo2 = fm2.textBox1.Text;
+                memo2 = memo2.Replace("\r\n", "$|");
 
-                main_line[30] = "Memo2_Conf:opened*PosX:" + e2A0.PadRight(5, ' ') +
-                                            "*PosY:" + e4F0.PadRight(5, ' ') +
-                                             "*Widt:" + e7E0.PadRight(5, ' ') +
-                                             "*Heig:" + siZ0.PadRight(5, ' ') +
-                                             "*tBcR:" + bbic_R.PadRight(3, ' ') +
-                                             "*tBcG:" + bbic_G.PadRight(3, ' ') +
-                                             "*tBcB:" + bbic_B.PadRight(3, ' ') +
-                                             "*tFcR:" + fobi_R.PadRight(3, ' ') +
-                                             "*tFcG:" + fobi_G.PadRight(3, ' ') +
-                                             "*tFcB:" + fobi_B.PadRight(3, ' ') +
-                                             "*Size:" + fobi_sz.PadRight(6, ' ') +
-                                             "*Name:" + fobi_fo;
+                main_line[30] = "Memo2_Conf:opened*PosX:" + posx.PadRight(5, ' ') +
+                                            "*PosY:" + posy.PadRight(5, ' ') +
+                                             "*Widt:" + widt.PadRight(5, ' ') +
+                                             "*Heig:" + heig.PadRight(5, ' ') +
+                                             "*tBcR:" + bgcR.PadRight(3, ' ') +
+                                             "*tBcG:" + bgcG.PadRight(3, ' ') +
+                                             "*tBcB:" + bgcB.PadRight(3, ' ') +
+                                             "*tFcR:" + fgcR.PadRight(3, ' ') +
+                                             "*tFcG:" + fgcG.PadRight(3, ' ') +
+                                             "*tFcB:" + fgcB.PadRight(3, ' ') +
+                                             "*Size:" + txtSize.PadRight(6, ' ') +
+                                             "*Name:" + txtName;
 
 
-                main_line[31] = "Memo2_Text:" + memo2txt;
+                main_line[31] = "Memo2_Text:" + memo2;
 
                 fm2.Close();
                 fm2.Dispose();

@@ -71,23 +71,16 @@ namespace KenKenTyu200K
 
                 System.Drawing.Color c;
                 c = fm1.textBox1.BackColor;
-                byte R_Memo1 = c.R;
-                byte G_Memo1 = c.G;
-                byte B_Memo1 = c.B;
-                string R_Memo1_s = R_Memo1.ToString();
-                string G_Memo1_s = G_Memo1.ToString();
-                string B_Memo1_s = B_Memo1.ToString();
+                string R_Memo1_s = c.R.ToString();
+                string G_Memo1_s = c.G.ToString();
+                string B_Memo1_s = c.B.ToString();
 
                 c = fm1.textBox1.ForeColor;
-                byte r_Memo1 = c.R;
-                byte g_Memo1 = c.G;
-                byte b_Memo1 = c.B;
-                string r_Memo1_s = r_Memo1.ToString();
-                string g_Memo1_s = g_Memo1.ToString();
-                string b_Memo1_s = b_Memo1.ToString();
+                string r_Memo1_s = c.R.ToString();
+                string g_Memo1_s = c.G.ToString();
+                string b_Memo1_s = c.B.ToString();
 
-                float moji_size_Memo1 = fm1.textBox1.Font.Size;
-                string moji_size_Memo1_s = moji_size_Memo1.ToString("F2");
+                string moji_size_Memo1_s = fm1.textBox1.Font.Size.ToString("F2");
                 string moji_name_Memo1 = fm1.textBox1.Font.Name;
 
                 string moji_text_Memo1 = fm1.textBox1.Text;
@@ -122,23 +115,16 @@ namespace KenKenTyu200K
 
                 System.Drawing.Color c;
                 c = fm2.textBox1.BackColor;
-                byte R_Memo2 = c.R;
-                byte G_Memo2 = c.G;
-                byte B_Memo2 = c.B;
-                string R_Memo2_s = R_Memo2.ToString();
-                string G_Memo2_s = G_Memo2.ToString();
-                string B_Memo2_s = B_Memo2.ToString();
+                string R_Memo2_s = c.R.ToString();
+                string G_Memo2_s = c.G.ToString();
+                string B_Memo2_s = c.B.ToString();
 
                 c = fm2.textBox1.ForeColor;
-                byte r_Memo2 = c.R;
-                byte g_Memo2 = c.G;
-                byte b_Memo2 = c.B;
-                string r_Memo2_s = r_Memo2.ToString();
-                string g_Memo2_s = g_Memo2.ToString();
-                string b_Memo2_s = b_Memo2.ToString();
+                string r_Memo2_s = c.R.ToString();
+                string g_Memo2_s = c.G.ToString();
+                string b_Memo2_s = c.B.ToString();
 
-                float moji_size_Memo2 = fm2.textBox1.Font.Size;
-                string moji_size_Memo2_s = moji_size_Memo2.ToString("F2");
+                string moji_size_Memo2_s = fm2.textBox1.Font.Size.ToString("F2");
                 string moji_name_Memo2 = fm2.textBox1.Font.Name;
 
                 string moji_text_Memo2 = fm2.textBox1.Text;

@@ -229,23 +229,16 @@ namespace KenKenTyuLight150A
                 if (memo1_Avai_heigt < int.Parse(memo1_Heig)) { memo1_Heig = memo1_Avai_heigt.ToString().PadRight(5, ' '); };
 
                 Color tBc_color = fm1.textBox1.BackColor;
-                byte tBcR = tBc_color.R;
-                byte tBcG = tBc_color.G;
-                byte tBcB = tBc_color.B;
-                string tBcR_txt = tBcR.ToString();
-                string tBcG_txt = tBcG.ToString();
-                string tBcB_txt = tBcB.ToString();
+                string tBcR_txt = tBc_color.R.ToString();
+                string tBcG_txt = tBc_color.G.ToString();
+                string tBcB_txt = tBc_color.B.ToString();
                 Color tFc_color = fm1.textBox1.ForeColor;
-                byte tFcR = tFc_color.R;
-                byte tFcG = tFc_color.G;
-                byte tFcB = tFc_color.B;
-                string tFcR_txt = tFcR.ToString();
-                string tFcG_txt = tFcG.ToString();
-                string tFcB_txt = tFcB.ToString();
-                float tF_size = fm1.textBox1.Font.Size;
+                string tFcR_txt = tFc_color.R.ToString();
+                string tFcG_txt = tFc_color.G.ToString();
+                string tFcB_txt = tFc_color.B.ToString();
                 // The size is written with two decimals and padded to 6 characters, so 18 becomes
                 // "18.00 ". This matches the default line below.
-                string tF_size_txt = tF_size.ToString("F2");
+                string tF_size_txt = fm1.textBox1.Font.Size.ToString("F2");
                 string tF_name_txt = fm1.textBox1.Font.Name;
                 string memo_txt = fm1.textBox1.Text;
                 // CRLF becomes "$|" so that the memo text stays on one ini line. The reader must
@@ -285,21 +278,14 @@ namespace KenKenTyuLight150A
                 if (memo2_Avai_heigt < int.Parse(memo2_Heig)) { memo2_Heig = memo2_Avai_heigt.ToString().PadRight(5, ' '); };
 
                 Color tmemo2_Bc_color = fm2.textBox1.BackColor;
-                byte tmemo2_BcR = tmemo2_Bc_color.R;
-                byte tmemo2_BcG = tmemo2_Bc_color.G;
-                byte tmemo2_BcB = tmemo2_Bc_color.B;
-                string tmemo2_BcR_txt = tmemo2_BcR.ToString();
-                string tmemo2_BcG_txt = tmemo2_BcG.ToString();
-                string tmemo2_BcB_txt = tmemo2_BcB.ToString();
+                string tmemo2_BcR_txt = tmemo2_Bc_color.R.ToString();
+                string tmemo2_BcG_txt = tmemo2_Bc_color.G.ToString();
+                string tmemo2_BcB_txt = tmemo2_Bc_color.B.ToString();
                 Color tmemo2_Fc_color = fm2.textBox1.ForeColor;
-                byte tmemo2_FcR = tmemo2_Fc_color.R;
-                byte tmemo2_FcG = tmemo2_Fc_color.G;
-                byte tmemo2_FcB = tmemo2_Fc_color.B;
-                string tmemo2_FcR_txt = tmemo2_FcR.ToString();
-                string tmemo2_FcG_txt = tmemo2_FcG.ToString();
-                string tmemo2_FcB_txt = tmemo2_FcB.ToString();
-                float tmemo2_F_size = fm2.textBox1.Font.Size;
-                string tmemo2_F_size_txt = tmemo2_F_size.ToString("F2");
+                string tmemo2_FcR_txt = tmemo2_Fc_color.R.ToString();
+                string tmemo2_FcG_txt = tmemo2_Fc_color.G.ToString();
+                string tmemo2_FcB_txt = tmemo2_Fc_color.B.ToString();
+                string tmemo2_F_size_txt = fm2.textBox1.Font.Size.ToString("F2");
                 string tmemo2_F_name_txt = fm2.textBox1.Font.Name;
                 string memo2_txt = fm2.textBox1.Text;
                 memo2_txt = memo2_txt.Replace("\r\n", "$|");

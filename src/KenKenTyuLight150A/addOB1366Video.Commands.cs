@@ -125,19 +125,19 @@ namespace KenKenTyuLight150A
         private void dataSet_and_wight()
         {
             System.Windows.Forms.Screen myScreen = Screen.FromControl(this);
-            int wight = myScreen.Bounds.Width;
-            int height = myScreen.Bounds.Height;
+            int screenWidth = myScreen.Bounds.Width;
+            int screenHeight = myScreen.Bounds.Height;
             // The left and top edges are kept at least 100 pixels from the right edge and 30 from
             // the bottom. On a 1920x1080 screen, X is capped at 1820 and Y at 1050.
-            int limitLong = wight - 100; //表示画面の横（100を程度を残す）が上限
-            int limitShort = height - 30; //表示画面の縦（30を程度を残す）が上限
+            int limitLong = screenWidth - 100; //表示画面の横（100を程度を残す）が上限
+            int limitShort = screenHeight - 30; //表示画面の縦（30を程度を残す）が上限
 
             if (fm1 != null && fm1.IsDisposed == false) //Memo1が開いていれば、実態があるので「closed」ではない。保存前にFormがあるかないか確認する
             {
                 string pos_X = fm1.Location.X.ToString(); //フォームの表示位置(Ｘ座標）▼プロパティ名はLocation.X
                 string pos_Y = fm1.Location.Y.ToString(); //フォームの表示位置(Ｙ座標）▼プロパティ名はLocation.Y
                 string width = fm1.Width.ToString(); //フォームの幅
-                string height2 = fm1.Height.ToString(); //フォームの高さ
+                string height = fm1.Height.ToString(); //フォームの高さ
 
                 // Clamped values are padded to five characters so each field keeps its fixed width
                 // in the saved line. int.Parse accepts the trailing spaces.
@@ -148,11 +148,11 @@ namespace KenKenTyuLight150A
 
                 // This must follow the position clamp. For example, X 1900 on a 1920-wide screen
                 // is clamped to 1820, so resolL is 100 and a 300-wide form is cut down to 100.
-                int resolL = wight - int.Parse(pos_X); //現在の左端左寄せポイントから右の端までの距離
-                int resolS = height - int.Parse(pos_Y); //現在の上端上寄せポイントから下の端までの距離
+                int resolL = screenWidth - int.Parse(pos_X); //現在の左端左寄せポイントから右の端までの距離
+                int resolS = screenHeight - int.Parse(pos_Y); //現在の上端上寄せポイントから下の端までの距離
 
                 if (resolL < int.Parse(width)) { width = resolL.ToString().PadRight(5, ' '); } //フォームが欠ける時は、欠けない大きさに補正
-                if (resolS < int.Parse(height2)) { height2 = resolS.ToString().PadRight(5, ' '); } //フォームが欠ける時は、欠けない大きさに補正
+                if (resolS < int.Parse(height)) { height = resolS.ToString().PadRight(5, ' '); } //フォームが欠ける時は、欠けない大きさに補正
 
                 System.Drawing.Color tColor1a = fm1.textBox1.BackColor;
                 byte tColorR1b = tColor1a.R; //"tColor1a.R"は「Byte型」
@@ -185,7 +185,7 @@ namespace KenKenTyuLight150A
                 // last and is unpadded, so it may contain spaces.
                 main_line[28] = "Memo1_Conf:opened" //★画面が開いています（次回起動時にBounds等を参照して画面を再現）。
                 + "*PosX:" + pos_X.PadRight(5, ' ') + "*PosY:" + pos_Y.PadRight(5, ' ') //ウィンドウが表示される左上隅のデスクトップ座標
-                + "*Widt:" + width.PadRight(5, ' ') + "*Heig:" + height2.PadRight(5, ' ')//ウィンドウ幅と高さ
+                + "*Widt:" + width.PadRight(5, ' ') + "*Heig:" + height.PadRight(5, ' ')//ウィンドウ幅と高さ
                 + "*tBcR:" + tb_Red.PadRight(3, ' ') + "*tBcG:" + tb_Green.PadRight(3, ' ') + "*tBcB:" + tb_Blue.PadRight(3, ' ') //背景色R.G.B
                 + "*tFcR:" + tf_Red.PadRight(3, ' ') + "*tFcG:" + tf_Green.PadRight(3, ' ') + "*tFcB:" + tf_Blue.PadRight(3, ' ') //字　色R.G.B
                 + "*Size:" + tFontSize.PadRight(6, ' ') + "*Name:" + tFontName; //フォントサイズファミリー名
@@ -221,8 +221,8 @@ namespace KenKenTyuLight150A
                 if (int.Parse(pos_Ya) < 0) { pos_Ya = "0    "; } //フォームをスクリーンの表示外に移動させることがあるので補正
                 if (int.Parse(pos_Ya) > limitShort) { pos_Ya = limitShort.ToString().PadRight(5, ' '); } //フォームをスクリーンの表示外に移動させることがあるので補正
 
-                int resolLa = wight - int.Parse(pos_Xa); //現在の左端左寄せポイントから右の端までの距離
-                int resolSa = height - int.Parse(pos_Ya); //現在の上端上寄せポイントから下の端までの距離
+                int resolLa = screenWidth - int.Parse(pos_Xa); //現在の左端左寄せポイントから右の端までの距離
+                int resolSa = screenHeight - int.Parse(pos_Ya); //現在の上端上寄せポイントから下の端までの距離
 
                 if (resolLa < int.Parse(widtha)) { widtha = resolLa.ToString().PadRight(5, ' '); } //フォームが欠ける時は、欠けない大きさに補正
                 if (resolSa < int.Parse(heighta)) { heighta = resolSa.ToString().PadRight(5, ' '); } //フォームが欠ける時は、欠けない大きさに補正

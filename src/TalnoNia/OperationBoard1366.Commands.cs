@@ -52,21 +52,14 @@ namespace TalnoNia
                 if (hroute < int.Parse(heig1)) { heig1 = hroute.ToString().PadRight(5, ' '); }
 
                 Color color1 = fm1.textBox1.BackColor;
-                byte bgR1 = color1.R;
-                byte bgG1 = color1.G;
-                byte bgB1 = color1.B;
-                string bgcR1 = bgR1.ToString();
-                string bgcG1 = bgG1.ToString();
-                string bgcB1 = bgB1.ToString();
+                string bgcR1 = color1.R.ToString();
+                string bgcG1 = color1.G.ToString();
+                string bgcB1 = color1.B.ToString();
                 Color color2 = fm1.textBox1.ForeColor;
-                byte fgR1 = color2.R;
-                byte fgG1 = color2.G;
-                byte fgB1 = color2.B;
-                string fgcR1 = fgR1.ToString();
-                string fgcG1 = fgG1.ToString();
-                string fgcB1 = fgB1.ToString();
-                float fontSize1 = fm1.textBox1.Font.Size;
-                string txtSize1 = fontSize1.ToString("F2");
+                string fgcR1 = color2.R.ToString();
+                string fgcG1 = color2.G.ToString();
+                string fgcB1 = color2.B.ToString();
+                string txtSize1 = fm1.textBox1.Font.Size.ToString("F2");
                 string txtName1 = fm1.textBox1.Font.Name;
                 string memo1 = fm1.textBox1.Text;
                 // Line breaks are flattened to "$|" so the whole memo fits on one line of the
@@ -110,21 +103,14 @@ namespace TalnoNia
                 if (hroute < int.Parse(heig2)) { heig2 = hroute.ToString().PadRight(5, ' '); }
 
                 Color color1 = fm2.textBox1.BackColor;
-                byte bgR2 = color1.R;
-                byte bgG2 = color1.G;
-                byte bgB2 = color1.B;
-                string bgcR2 = bgR2.ToString();
-                string bgcG2 = bgG2.ToString();
-                string bgcB2 = bgB2.ToString();
+                string bgcR2 = color1.R.ToString();
+                string bgcG2 = color1.G.ToString();
+                string bgcB2 = color1.B.ToString();
                 Color color2 = fm2.textBox1.ForeColor;
-                byte fgR2 = color2.R;
-                byte fgG2 = color2.G;
-                byte fgB2 = color2.B;
-                string fgcR2 = fgR2.ToString();
-                string fgcG2 = fgG2.ToString();
-                string fgcB2 = fgB2.ToString();
-                float fontSize2 = fm2.textBox1.Font.Size;
-                string txtSize2 = fontSize2.ToString("F2");
+                string fgcR2 = color2.R.ToString();
+                string fgcG2 = color2.G.ToString();
+                string fgcB2 = color2.B.ToString();
+                string txtSize2 = fm2.textBox1.Font.Size.ToString("F2");
                 string txtName2 = fm2.textBox1.Font.Name;
                 string memo2 = fm2.textBox1.Text;
                 memo2 = memo2.Replace("\r\n", "$|");

@@ -11,69 +11,62 @@ namespace TalnoNia
         private void dataSet_and_wight()
         {
             //①安全確認：スクリーン領域の算出
-            Screen p_scr = Screen.FromControl(this);
-            int p_w_s = p_scr.Bounds.Width;
-            int p_h_s = p_scr.Bounds.Height;
-            int p_wx_s = p_w_s - 100;
-            int p_hx_s = p_h_s - 30;
+            Screen currentScreen = Screen.FromControl(this);
+            int screenWidth = currentScreen.Bounds.Width;
+            int screenHeight = currentScreen.Bounds.Height;
+            int xMax = screenWidth - 100;
+            int yMax = screenHeight - 30;
 
             //②座標を安全化
 
             //メモ１
             if (fm1 != null && !fm1.IsDisposed)
             {
-                string mX1 = fm1.Location.X.ToString();
-                string mY1 = fm1.Location.Y.ToString();
-                string sW1 = fm1.Width.ToString();
-                string sH1 = fm1.Height.ToString();
+                string posx1 = fm1.Location.X.ToString();
+                string posy1 = fm1.Location.Y.ToString();
+                string widt1 = fm1.Width.ToString();
+                string heig1 = fm1.Height.ToString();
 
                 // A clamped value is padded to five characters to fit the fixed-width field.
-                // int.Parse accepts the trailing spaces, so the later parses of mX1/mY1 still
+                // int.Parse accepts the trailing spaces, so the later parses of posx1/posy1 still
                 // work. For example, on a 1920x1080 screen the limits are X 1820 and Y 1050.
-                if (int.Parse(mX1) < 0) { mX1 = "0    "; }
-                if (int.Parse(mX1) > p_wx_s) { mX1 = p_wx_s.ToString().PadRight(5, ' '); }
-                if (int.Parse(mY1) < 0) { mY1 = "0    "; }
-                if (int.Parse(mY1) > p_hx_s) { mY1 = p_hx_s.ToString().PadRight(5, ' '); }
+                if (int.Parse(posx1) < 0) { posx1 = "0    "; }
+                if (int.Parse(posx1) > xMax) { posx1 = xMax.ToString().PadRight(5, ' '); }
+                if (int.Parse(posy1) < 0) { posy1 = "0    "; }
+                if (int.Parse(posy1) > yMax) { posy1 = yMax.ToString().PadRight(5, ' '); }
 
 
                 // The remaining room is measured from the clamped position. For example, X 1700 on
                 // a 1920-wide screen leaves 220, so a 300-wide memo is saved as 220 wide and the
                 // restored window stays on screen.
-                int rW1 = p_w_s - int.Parse(mX1);
-                int rH1 = p_h_s - int.Parse(mY1);
+                int wroute = screenWidth - int.Parse(posx1);
+                int hroute = screenHeight - int.Parse(posy1);
 
-                if (rW1 < int.Parse(sW1)) { sW1 = rW1.ToString().PadRight(5, ' '); }
-                if (rH1 < int.Parse(sH1)) { sH1 = rH1.ToString().PadRight(5, ' '); }
+                if (wroute < int.Parse(widt1)) { widt1 = wroute.ToString().PadRight(5, ' '); }
+                if (hroute < int.Parse(heig1)) { heig1 = hroute.ToString().PadRight(5, ' '); }
 
                 //③メモ１の情報を収集
                 Color tbcolor = fm1.textBox1.BackColor;
-                byte r1tb = tbcolor.R;
-                byte g1tb = tbcolor.G;
-                byte b1tb = tbcolor.B;
-                string r1tbx = r1tb.ToString();
-                string g1tbx = g1tb.ToString();
-                string b1tbx = b1tb.ToString();
+                string bgcR1 = tbcolor.R.ToString();
+                string bgcG1 = tbcolor.G.ToString();
+                string bgcB1 = tbcolor.B.ToString();
 
                 Color tfcolor = fm1.textBox1.ForeColor;
-                byte r1tf = tfcolor.R;
-                byte g1tf = tfcolor.G;
-                byte b1tf = tfcolor.B;
-                string r1tfx = r1tf.ToString();
-                string g1tfx = g1tf.ToString();
-                string b1tfx = b1tf.ToString();
+                string fgcR1 = tfcolor.R.ToString();
+                string fgcG1 = tfcolor.G.ToString();
+                string fgcB1 = tfcolor.B.ToString();
 
-                float Fsiz = fm1.textBox1.Font.Size;
-                string Fsizx = Fsiz.ToString("F2");
-                string Fname = fm1.textBox1.Font.Name;
+                string txtSize = fm1.textBox1.Font.Size.ToString("F2");
+                string txtName = fm1.textBox1.Font.Name;
 
-                string tbody1 = fm1.textBox1.Text;
+                string memo1 = fm1.textBox1.Text;
                 // Line breaks become "$|" so the whole memo text fits on one line of the settings
                 // file.
-                tbody1 = tbody1.Replace("\r\n", "$|");
+                memo1 = memo1.Replace("\r\n", "$|");
 
                 //④ini用文字列を生成
-                main_line[28] = "Memo1_Conf:opened*PosX:" + mX1.PadRight(5, ' ') + "*PosY:" + mY1.PadRight(5, ' ') + "*Widt:" + sW1.PadRight(5, ' ') + "*Heig:" + sH1.PadRight(5, ' ') + "*tBcR:" + r1tbx.PadRight(3, ' ') + "*tBcG:" + g1tbx.PadRight(3, ' ') + "*tBcB:" + b1tbx.PadRight(3, ' ') + "*tFcR:" + r1tfx.PadRight(3, ' ') + "*tFcG:" + g1tfx.PadRight(3, ' ') + "*tFcB:" + b1tfx.PadRight(3, ' ') + "*Size:" + Fsizx.PadRight(6, ' ') + "*Name:" + Fname;
-                main_line[29] = "Memo1_Text:" + tbody1;
+                main_line[28] = "Memo1_Conf:opened*PosX:" + posx1.PadRight(5, ' ') + "*PosY:" + posy1.PadRight(5, ' ') + "*Widt:" + widt1.PadRight(5, ' ') + "*Heig:" + heig1.PadRight(5, ' ') + "*tBcR:" + bgcR1.PadRight(3, ' ') + "*tBcG:" + bgcG1.PadRight(3, ' ') + "*tBcB:" + bgcB1.PadRight(3, ' ') + "*tFcR:" + fgcR1.PadRight(3, ' ') + "*tFcG:" + fgcG1.PadRight(3, ' ') + "*tFcB:" + fgcB1.PadRight(3, ' ') + "*Size:" + txtSize.PadRight(6, ' ') + "*Name:" + txtName;
+                main_line[29] = "Memo1_Text:" + memo1;
 
                 // The memo is closed only after all of its state has been read into main_line.
                 fm1.Close();
@@ -90,54 +83,47 @@ namespace TalnoNia
             //メモ２
             if (fm2 != null && !fm2.IsDisposed)
             {
-                string mX2 = fm2.Location.X.ToString();
-                string mY2 = fm2.Location.Y.ToString();
-                string sW2 = fm2.Width.ToString();
-                string sH2 = fm2.Height.ToString();
+                string posx2 = fm2.Location.X.ToString();
+                string posy2 = fm2.Location.Y.ToString();
+                string widt2 = fm2.Width.ToString();
+                string heig2 = fm2.Height.ToString();
 
-                if (int.Parse(mX2) < 0) { mX2 = "0    "; }
-                if (int.Parse(mX2) > p_wx_s) { mX2 = p_wx_s.ToString().PadRight(5, ' '); }
-                if (int.Parse(mY2) < 0) { mY2 = "0    "; }
-                if (int.Parse(mY2) > p_hx_s) { mY2 = p_hx_s.ToString().PadRight(5, ' '); }
+                if (int.Parse(posx2) < 0) { posx2 = "0    "; }
+                if (int.Parse(posx2) > xMax) { posx2 = xMax.ToString().PadRight(5, ' '); }
+                if (int.Parse(posy2) < 0) { posy2 = "0    "; }
+                if (int.Parse(posy2) > yMax) { posy2 = yMax.ToString().PadRight(5, ' '); }
 
 
                 // Same clamping as memo 1: position first, then size limited to the room left from
                 // the clamped position.
-                int rW2 = p_w_s - int.Parse(mX2);
-                int rH2 = p_h_s - int.Parse(mY2);
+                int wroute = screenWidth - int.Parse(posx2);
+                int hroute = screenHeight - int.Parse(posy2);
 
-                if (rW2 < int.Parse(sW2)) { sW2 = rW2.ToString().PadRight(5, ' '); }
-                if (rH2 < int.Parse(sH2)) { sH2 = rH2.ToString().PadRight(5, ' '); }
+                if (wroute < int.Parse(widt2)) { widt2 = wroute.ToString().PadRight(5, ' '); }
+                if (hroute < int.Parse(heig2)) { heig2 = hroute.ToString().PadRight(5, ' '); }
 
                 //③メモ２の情報を収集
                 Color tbcolor = fm2.textBox1.BackColor;
-                byte r2tb = tbcolor.R;
-                byte g2tb = tbcolor.G;
-                byte b2tb = tbcolor.B;
-                string r2tbx = r2tb.ToString();
-                string g2tbx = g2tb.ToString();
-                string b2tbx = b2tb.ToString();
+                string bgcR2 = tbcolor.R.ToString();
+                string bgcG2 = tbcolor.G.ToString();
+                string bgcB2 = tbcolor.B.ToString();
 
                 Color tfcolor = fm2.textBox1.ForeColor;
-                byte r2tf = tfcolor.R;
-                byte g2tf = tfcolor.G;
-                byte b2tf = tfcolor.B;
-                string r2tfx = r2tf.ToString();
-                string g2tfx = g2tf.ToString();
-                string b2tfx = b2tf.ToString();
+                string fgcR2 = tfcolor.R.ToString();
+                string fgcG2 = tfcolor.G.ToString();
+                string fgcB2 = tfcolor.B.ToString();
 
-                float Fsiz = fm2.textBox1.Font.Size;
-                string Fsizx = Fsiz.ToString("F2");
-                string Fname = fm2.textBox1.Font.Name;
+                string txtSize = fm2.textBox1.Font.Size.ToString("F2");
+                string txtName = fm2.textBox1.Font.Name;
 
-                string tbody2 = fm2.textBox1.Text;
+                string memo2 = fm2.textBox1.Text;
                 // Same "$|" line-break encoding as memo 1, so the text stays on one line of the
                 // file.
-                tbody2 = tbody2.Replace("\r\n", "$|");
+                memo2 = memo2.Replace("\r\n", "$|");
 
                 //④ini用文字列を生成
-                main_line[30] = "Memo2_Conf:opened*PosX:" + mX2.PadRight(5, ' ') + "*PosY:" + mY2.PadRight(5, ' ') + "*Widt:" + sW2.PadRight(5, ' ') + "*Heig:" + sH2.PadRight(5, ' ') + "*tBcR:" + r2tbx.PadRight(3, ' ') + "*tBcG:" + g2tbx.PadRight(3, ' ') + "*tBcB:" + b2tbx.PadRight(3, ' ') + "*tFcR:" + r2tfx.PadRight(3, ' ') + "*tFcG:" + g2tfx.PadRight(3, ' ') + "*tFcB:" + b2tfx.PadRight(3, ' ') + "*Size:" + Fsizx.PadRight(6, ' ') + "*Name:" + Fname;
-                main_line[31] = "Memo2_Text:" + tbody2;
+                main_line[30] = "Memo2_Conf:opened*PosX:" + posx2.PadRight(5, ' ') + "*PosY:" + posy2.PadRight(5, ' ') + "*Widt:" + widt2.PadRight(5, ' ') + "*Heig:" + heig2.PadRight(5, ' ') + "*tBcR:" + bgcR2.PadRight(3, ' ') + "*tBcG:" + bgcG2.PadRight(3, ' ') + "*tBcB:" + bgcB2.PadRight(3, ' ') + "*tFcR:" + fgcR2.PadRight(3, ' ') + "*tFcG:" + fgcG2.PadRight(3, ' ') + "*tFcB:" + fgcB2.PadRight(3, ' ') + "*Size:" + txtSize.PadRight(6, ' ') + "*Name:" + txtName;
+                main_line[31] = "Memo2_Text:" + memo2;
 
                 fm2.Close();
                 fm2.Dispose();
