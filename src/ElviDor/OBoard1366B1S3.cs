@@ -525,7 +525,7 @@ namespace ElviDor
         {
             // mot_Comb3 counts tabs of 100 numbers each that start out confirmed, e.g. 2 marks
             // numbers 1 to 200 as done.
-            int bat = mot_Comb3 * 100;
+            int headCall = mot_Comb3 * 100;
             string tabname;
             for (int i = 1; i <= 1000; i++)
             {
@@ -563,7 +563,7 @@ namespace ElviDor
                     break;
                 }
             }
-            for (int i = 1; i <= bat; i++)
+            for (int i = 1; i <= headCall; i++)
             {
                 bTN[i] = 1;
             }

@@ -392,7 +392,7 @@ namespace ElviDor
 
             // mot_Comb3 is saved before the settings dialog so a change to it can be detected
             // after the file is reloaded.
-            int z3 = mot_Comb3;
+            int origiCom3 = mot_Comb3;
 
 
             cfBoard.ShowDialog(this);
@@ -405,7 +405,7 @@ namespace ElviDor
             // The settings file is read again so the values changed in the dialog take effect.
             main_readdataSet();
 
-            if (mot_Comb3 != z3)
+            if (mot_Comb3 != origiCom3)
             {
                 Batch_finished();
             }

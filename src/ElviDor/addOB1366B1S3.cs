@@ -195,9 +195,9 @@ namespace ElviDor
                     // Matches on Color.Name, so only buttons whose BackColor was set from the
                     // named Color.Salmon turn Gold.
                     Color check = (cntl).BackColor;
-                    string hoen = check.Name;
+                    string colorName = check.Name;
 
-                    if (cntl is Button && hoen == "Salmon")
+                    if (cntl is Button && colorName == "Salmon")
                     {
                         cntl.BackColor = System.Drawing.Color.Gold;
                     }
@@ -417,7 +417,7 @@ namespace ElviDor
             }
 
             //指定タブまでを探索
-            string souuhou = "tabPage" + mot_Comb3;
+            string tabName = "tabPage" + mot_Comb3;
 
             foreach (TabPage tp in TabControl1.TabPages)
             {
@@ -439,7 +439,7 @@ namespace ElviDor
                         }
                     }
                 }
-                if (tp.Name == souuhou)
+                if (tp.Name == tabName)
                 {
                     break;
                 }

@@ -156,9 +156,9 @@ namespace KenKenTyu200
                 if (mot_Comb10 == 1)
                 {
                     this.ActiveControl = Button3001;
-                    var ihf = new CheckMessage();
-                    ihf.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
-                    ihf.ShowDialog(this);
+                    var cmsg = new CheckMessage();
+                    cmsg.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
+                    cmsg.ShowDialog(this);
 
                     up_path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 }
@@ -643,17 +643,17 @@ namespace KenKenTyu200
         private void u_set_wait()
         {
             int sCount, comb_answ;
-            int[] skak_tfl = new int[9 + 1];
+            int[] w_num = new int[9 + 1];
 
             for (int i = 1; i <= 8; i++)
             {
                 // 10001 marks an empty slot. It sorts after every real slot number and is turned
                 // into a blank string below. Slot 0 is set to 0 so it stays first after sorting
                 // and is never shown.
-                skak_tfl[i] = 10001;
+                w_num[i] = 10001;
                 u_BF_Display_c[i] = u_Display_c[i];
             }
-            skak_tfl[0] = 0;
+            w_num[0] = 0;
 
             sCount = u_Break_num + 1;
             int kaisu = 1;
@@ -662,7 +662,7 @@ namespace KenKenTyu200
             while (sCount <= 1000 && kaisu < 10)
             {
                 if (bTN[sCount] == 1)
-                { skak_tfl[kaisu] = sCount; }
+                { w_num[kaisu] = sCount; }
 
                 if (bTN[sCount] == 1)
                 {
@@ -674,7 +674,7 @@ namespace KenKenTyu200
 
             // The ninth found number, which may be 0 when fewer were found. Its value with the
             // thousands digit added is what the overflow message quotes.
-            overNum = skak_tfl[9] + comb1 * 1000;
+            overNum = w_num[9] + comb1 * 1000;
             str_overNum = overNum.ToString();
 
 
@@ -684,7 +684,7 @@ namespace KenKenTyu200
             {
                 for (int i = 1; i <= 9; i++)
                 {
-                    skak_tfl[i] = 10001;
+                    w_num[i] = 10001;
                 }
                 comb_answ = (comb1 + 1) * 1000;
                 u_Display_c[0] = comb_answ.ToString().Trim();
@@ -692,12 +692,12 @@ namespace KenKenTyu200
 
             // Fewer than nine were found, so the ninth slot becomes empty as well. After the sort,
             // a real number left in slot 9 therefore means an overflow.
-            if (skak_tfl[9] == 0)
-            { skak_tfl[9] = 10001; }
+            if (w_num[9] == 0)
+            { w_num[9] = 10001; }
 
-            Array.Sort(skak_tfl);
+            Array.Sort(w_num);
 
-            if (skak_tfl[9] != 10001)
+            if (w_num[9] != 10001)
             {
                 textBox15.Text = str_overNum + " 番から表示されません";
                 textBox15.Visible = true;
@@ -709,10 +709,10 @@ namespace KenKenTyu200
 
             for (int i = 1; i < 9; i++)
             {
-                comb_answ = skak_tfl[i];
+                comb_answ = w_num[i];
                 comb_answ = comb_answ + comb1 * 1000;
                 u_Display_c[i] = comb_answ.ToString().Trim();
-                if (skak_tfl[i] == 10001)
+                if (w_num[i] == 10001)
                 { u_Display_c[i] = ""; }
 
             }
@@ -727,14 +727,14 @@ namespace KenKenTyu200
         private void d_set_wait()
         {
             int sCount, comb_answ;
-            int[] skak_tfl = new int[9 + 1];
+            int[] w_num = new int[9 + 1];
 
             for (int i = 1; i <= 8; i++)
             {
-                skak_tfl[i] = 10001;
+                w_num[i] = 10001;
                 d_BF_Display_c[i] = d_Display_c[i];
             }
-            skak_tfl[0] = 0;
+            w_num[0] = 0;
 
             sCount = d_Break_num + 1;
             int kaisu = 1;
@@ -743,7 +743,7 @@ namespace KenKenTyu200
             while (sCount <= 2000 && kaisu < 10)
             {
                 if (bTN[sCount] == 1)
-                { skak_tfl[kaisu] = sCount; }
+                { w_num[kaisu] = sCount; }
 
                 if (bTN[sCount] == 1)
                 {
@@ -753,15 +753,15 @@ namespace KenKenTyu200
                 sCount++;
             }
 
-            overNum = skak_tfl[9] + (comb2 - 1) * 1000;
+            overNum = w_num[9] + (comb2 - 1) * 1000;
             str_overNum = overNum.ToString();
 
-            if (skak_tfl[9] == 0)
-            { skak_tfl[9] = 10001; }
+            if (w_num[9] == 0)
+            { w_num[9] = 10001; }
 
-            Array.Sort(skak_tfl);
+            Array.Sort(w_num);
 
-            if (skak_tfl[9] != 10001)
+            if (w_num[9] != 10001)
             {
                 textBox16.Text = str_overNum + " 番から表示されません";
                 textBox16.Visible = true;
@@ -773,10 +773,10 @@ namespace KenKenTyu200
 
             for (int i = 1; i < 9; i++)
             {
-                comb_answ = skak_tfl[i];
+                comb_answ = w_num[i];
                 comb_answ = comb_answ + (comb2 - 1) * 1000;
                 d_Display_c[i] = comb_answ.ToString().Trim();
-                if (skak_tfl[i] == 10001)
+                if (w_num[i] == 10001)
                 { d_Display_c[i] = ""; }
 
             }
@@ -890,7 +890,7 @@ namespace KenKenTyu200
         private void Batch_finished_A()
         {
             int comb_Button = 0;
-            String a;
+            String tabName;
 
             comb_Button = mot_Comb3 * 100;
 
@@ -909,7 +909,7 @@ namespace KenKenTyu200
 
             // The tab walk relies on TabPages order matching the names tabPage1, tabPage2 and so
             // on. If no tab has this name, every tab turns Gold.
-            a = "tabPage" + mot_Comb3.ToString();
+            tabName = "tabPage" + mot_Comb3.ToString();
 
             foreach (TabPage tp in this.TabControl1.TabPages)
             {
@@ -922,7 +922,7 @@ namespace KenKenTyu200
                     { x.BackColor = Color.Gold; }
                 }
 
-                if (tp.Name == a)
+                if (tp.Name == tabName)
                 { break; }
             }
 
@@ -949,7 +949,7 @@ namespace KenKenTyu200
         private void Batch_finished_B()
         {
             int comb_Button = 0;
-            String aa;
+            String tabName;
 
             comb_Button = mot_Comb4 * 100 + 1000;
 
@@ -968,7 +968,7 @@ namespace KenKenTyu200
 
             // Lower-group tabs are named "tabPage1" followed by the count, for example tabPage13
             // for the third.
-            aa = "tabPage1" + mot_Comb4.ToString();
+            tabName = "tabPage1" + mot_Comb4.ToString();
 
             foreach (TabPage tp in this.TabControl2.TabPages)
             {
@@ -981,7 +981,7 @@ namespace KenKenTyu200
                     { x.BackColor = Color.Gold; }
                 }
 
-                if (tp.Name == aa)
+                if (tp.Name == tabName)
                 { break; }
             }
 
@@ -1353,9 +1353,9 @@ namespace KenKenTyu200
                     catch (Exception)
                     {
                         Button3001.Focus();
-                        var ihf = new CheckMessage();
-                        ihf.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                        ihf.ShowDialog(this);
+                        var cmsg = new CheckMessage();
+                        cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                        cmsg.ShowDialog(this);
                     }
                 }
             }

@@ -494,7 +494,7 @@ namespace KenKenTyuLight150A
             ConfigBoard form3 = new ConfigBoard();
             // The old mot_Comb3 is kept so that the copy batch is rebuilt only when that setting
             // changed in the dialog.
-            int tra1 = mot_Comb3;
+            int origiCom3 = mot_Comb3;
             form3.ShowDialog(this);
             form3.Dispose();
 
@@ -502,7 +502,7 @@ namespace KenKenTyuLight150A
             // values are applied.
             main_textRead();    //iniファイルの読込
             main_readdataSet(); //読み込んだiniデータを各画面変数にセットする
-            if (mot_Comb3 != tra1)
+            if (mot_Comb3 != origiCom3)
             {
                 Batch_finished();   //コピー用バッチ実装
             }

@@ -534,16 +534,16 @@ namespace KenKenTyuLight150A
         private void wavFileCheck()
         {
             string savePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-            string xxx = Path.Combine(savePath, "sample.wav");
-            string yyy = Path.Combine(savePath, "chime00.wav");
+            string sourceFile = Path.Combine(savePath, "sample.wav");
+            string destFile = Path.Combine(savePath, "chime00.wav");
 
-            if (File.Exists(yyy) == true)
+            if (File.Exists(destFile) == true)
             {
 
             }
             else
             {
-                File.Copy(xxx, yyy, true);
+                File.Copy(sourceFile, destFile, true);
             }
         }
 
@@ -552,8 +552,8 @@ namespace KenKenTyuLight150A
         /// </summary>
         private void Buttons_Click(object sender, EventArgs e)
         {
-            string tql = ((Button)sender).Text;
-            int number_ck = int.Parse(tql);
+            string btnText = ((Button)sender).Text;
+            int number_ck = int.Parse(btnText);
             // Pressing a button toggles it: waiting (0) becomes pending (2); a pending or called
             // number goes back to waiting.
             switch (bTN[number_ck])
@@ -591,11 +591,11 @@ namespace KenKenTyuLight150A
                 foreach (Control cnt in tbg.Controls)
                 {
                     Color myColor = cnt.BackColor;
-                    string clp = myColor.Name;
+                    string colorName = myColor.Name;
 
                     // Colors are matched by name, so only buttons set to the named color Salmon
                     // are caught.
-                    if (cnt is Button && clp == "Salmon")
+                    if (cnt is Button && colorName == "Salmon")
                     {
                         cnt.BackColor = Color.Gold;
                     }
@@ -835,7 +835,7 @@ namespace KenKenTyuLight150A
         /// </summary>
         private void Batch_finished()
         {
-            int int2 = mot_Comb3 * 100;
+            int headCall = mot_Comb3 * 100;
 
             for (int i = 1; i <= 1000; i++)
             {
@@ -855,7 +855,7 @@ namespace KenKenTyuLight150A
 
 
 
-            string ragName = "tabPage" + mot_Comb3.ToString();
+            string tabName = "tabPage" + mot_Comb3.ToString();
 
             foreach (TabPage tbg in TabControl1.TabPages)
             {
@@ -876,14 +876,14 @@ namespace KenKenTyuLight150A
                     }
                 }
 
-                if (tbg.Name == ragName)
+                if (tbg.Name == tabName)
                 {
                     break;
                 }
             }
 
 
-            for (int i = 1; i <= int2; i++)
+            for (int i = 1; i <= headCall; i++)
             {
                 bTN[i] = 1;
             }
@@ -1133,13 +1133,13 @@ namespace KenKenTyuLight150A
                     g.Dispose();
 
                     string savePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                    string xxx = Path.Combine(savePath, "imgPS.jpg");
-                    string yyy = Path.Combine(up_path, "番号案内.jpg");
+                    string pathImage = Path.Combine(savePath, "imgPS.jpg");
+                    string pathImageUp = Path.Combine(up_path, "番号案内.jpg");
 
                     // The local copy is always written for the desk preview; the shared copy is
                     // written only when phone notices are on.
-                    bmp.Save(xxx, ImageFormat.Jpeg);
-                    pictureBox3.ImageLocation = xxx;
+                    bmp.Save(pathImage, ImageFormat.Jpeg);
+                    pictureBox3.ImageLocation = pathImage;
 
                     if (mot_Comb10 == 1)
                     {
@@ -1147,7 +1147,7 @@ namespace KenKenTyuLight150A
                         {
                             // A failed save is reported in a dialog instead of being allowed to
                             // stop the capture timer cycle.
-                            bmp.Save(yyy, ImageFormat.Jpeg);
+                            bmp.Save(pathImageUp, ImageFormat.Jpeg);
                         }
                         catch (Exception)
                         {
@@ -1185,17 +1185,17 @@ namespace KenKenTyuLight150A
                     g.Dispose();
 
                     string savePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                    string xxx = Path.Combine(savePath, "imgPS.jpg");
-                    string yyy = Path.Combine(up_path, "番号案内.jpg");
+                    string pathImage = Path.Combine(savePath, "imgPS.jpg");
+                    string pathImageUp = Path.Combine(up_path, "番号案内.jpg");
 
-                    bmp.Save(xxx, ImageFormat.Jpeg);
-                    pictureBox3.ImageLocation = xxx;
+                    bmp.Save(pathImage, ImageFormat.Jpeg);
+                    pictureBox3.ImageLocation = pathImage;
 
                     if (mot_Comb10 == 1)
                     {
                         try
                         {
-                            bmp.Save(yyy, ImageFormat.Jpeg);
+                            bmp.Save(pathImageUp, ImageFormat.Jpeg);
                         }
                         catch (Exception)
                         {

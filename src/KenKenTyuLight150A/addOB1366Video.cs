@@ -589,10 +589,10 @@ namespace KenKenTyuLight150A
                     Color cor = ctr.BackColor;
                     // The name check works only because the colour was set from a named Color; an
                     // equal colour given as RGB would not match "Salmon".
-                    string cc = cor.Name; // Salmon     Gold
+                    string colorName = cor.Name; // Salmon     Gold
                     if (ctr is Button)
                     {
-                        if (cc == "Salmon")
+                        if (colorName == "Salmon")
                             ctr.BackColor = Color.Gold;
                     }
                 }
@@ -917,11 +917,11 @@ namespace KenKenTyuLight150A
         void PlaySound()
         {
             string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-            string configFileF;
-            configFileF = Path.Combine(appName, "chime00.wav");
+            string SoundPath;
+            SoundPath = Path.Combine(appName, "chime00.wav");
             // Play is asynchronous; the player is kept in a field so it is not collected
             // mid-sound.
-            this.player = new System.Media.SoundPlayer(@configFileF);
+            this.player = new System.Media.SoundPlayer(@SoundPath);
             this.player.Play();
 
         }
@@ -1040,23 +1040,23 @@ namespace KenKenTyuLight150A
                     g.Dispose();
 
                     string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                    string configFileF;
-                    configFileF = Path.Combine(appName, "imgPS.jpg");
+                    string pathImage;
+                    pathImage = Path.Combine(appName, "imgPS.jpg");
 
-                    string configFile_save;
-                    configFile_save = Path.Combine(up_path, "番号案内.jpg");
+                    string pathImageUp;
+                    pathImageUp = Path.Combine(up_path, "番号案内.jpg");
 
 
                     // The local copy is always written and shown in pictureBox3. Only the write to
                     // the notice folder is guarded, and only when phone notices are on.
-                    bmp.Save(@configFileF, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    pictureBox3.ImageLocation = configFileF;
+                    bmp.Save(@pathImage, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    pictureBox3.ImageLocation = pathImage;
 
                     if (mot_Comb10 == 1)
                     {
                         try
                         {
-                            bmp.Save(@configFile_save, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            bmp.Save(@pathImageUp, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
 
                         catch (Exception)
@@ -1089,23 +1089,23 @@ namespace KenKenTyuLight150A
                     g.Dispose();
 
                     string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                    string configFileF;
-                    configFileF = Path.Combine(appName, "imgPS.jpg");
+                    string pathImage;
+                    pathImage = Path.Combine(appName, "imgPS.jpg");
 
-                    string configFile_save;
-
-
-                    configFile_save = Path.Combine(up_path, "番号案内.jpg");
+                    string pathImageUp;
 
 
-                    bmp.Save(@configFileF, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    pictureBox3.ImageLocation = configFileF;
+                    pathImageUp = Path.Combine(up_path, "番号案内.jpg");
+
+
+                    bmp.Save(@pathImage, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    pictureBox3.ImageLocation = pathImage;
 
                     if (mot_Comb10 == 1)
                     {
                         try
                         {
-                            bmp.Save(@configFile_save, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            bmp.Save(@pathImageUp, System.Drawing.Imaging.ImageFormat.Jpeg);
                         }
 
                         catch (Exception)

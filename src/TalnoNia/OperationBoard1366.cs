@@ -645,7 +645,7 @@ namespace TalnoNia
         {
             // mot_Comb3 counts hundreds already finished. For example, 3 marks numbers 1..300 as
             // called.
-            int c = mot_Comb3 * 100;
+            int headCall = mot_Comb3 * 100;
 
             for (int num = 1; num <= 1000; num++)
             {
@@ -680,7 +680,7 @@ namespace TalnoNia
                     break;
             }
 
-            for (int n3 = 1; n3 <= c; n3++)
+            for (int n3 = 1; n3 <= headCall; n3++)
             {
                 bTN[n3] = 1;
             }

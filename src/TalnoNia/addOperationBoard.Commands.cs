@@ -490,15 +490,15 @@ namespace TalnoNia
             {
                 //スマホ用画像を用意しておく
                     string AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                    string fromr = Path.Combine(AppPath, "direction_board.jpg");
-                    string tor = Path.Combine(up_path, "番号案内.jpg");
+                    string sourceFileName = Path.Combine(AppPath, "direction_board.jpg");
+                    string destFileName = Path.Combine(up_path, "番号案内.jpg");
 
                     try
                     {
                         // At exit, the last capture in the shared folder is overwritten with the
                         // fixed direction_board.jpg, so phones stop seeing an outdated number
                         // board.
-                        System.IO.File.Copy(fromr, tor, true);//フォルダ指定コピーして上書き
+                        System.IO.File.Copy(sourceFileName, destFileName, true);//フォルダ指定コピーして上書き
                     }
                     catch (Exception)
                     {

@@ -655,7 +655,7 @@ namespace TalnoNia
         /// </summary>
         private void Batch_finished()
         {
-            int c = mot_Comb3 * 100;
+            int headCall = mot_Comb3 * 100;
 
             for (int i = 1; i <= 1000; i++)
             {
@@ -697,7 +697,7 @@ namespace TalnoNia
                 }
             }
 
-            for (int i = 1; i <= c; i++)
+            for (int i = 1; i <= headCall; i++)
             {
                 bTN[i] = 1;
             }
