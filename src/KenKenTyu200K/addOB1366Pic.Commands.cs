@@ -8,7 +8,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-#nullable enable
 namespace KenKenTyu200K
 {
   public partial class addOB1366Pic : Form
