@@ -138,20 +138,20 @@ namespace ElviDor
         //------- 読み上げ文章の作成　スマホに送るため　------
         private void yomiageTEXT()
         {
-            string kazoe000 = d_Display_c[0] + "番";
-            string yomi001 = bouYoTXT1.Replace("&A", kazoe000);
+            string numberText = d_Display_c[0] + "番";
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
             // With no first number, neither part is spoken, even when later numbers exist.
-            if (d_Display_c[0] == "") { yomi001 = " "; }
-            kazoe000 = "";
+            if (d_Display_c[0] == "") { currentPart = " "; }
+            numberText = "";
             for (int i = 1; i <= 3; i++)
             {
-                if (d_Display_c[i] != "") { kazoe000 = kazoe000 + d_Display_c[i] + "番、、"; }
+                if (d_Display_c[i] != "") { numberText = numberText + d_Display_c[i] + "番、、"; }
             }
-            string yomi002;
-            if (kazoe000 == "" || d_Display_c[0] == "") { yomi002 = " "; }
-            else { yomi002 = bouYoTXT2.Replace("&B", kazoe000); }
+            string waitingPart;
+            if (numberText == "" || d_Display_c[0] == "") { waitingPart = " "; }
+            else { waitingPart = bouYoTXT2.Replace("&B", numberText); }
 
-            yomi01 = yomi001 + yomi002;
+            yomi01 = currentPart + waitingPart;
             // The text is kept from being empty, which Clipboard.SetText rejects.
             if (yomi01 == "") { yomi01 = " "; }
             // yomi02 differs from yomi01 by one trailing space, so the two buttons copy text that

@@ -201,12 +201,12 @@ namespace ElviDor
 
         private void main_readdataSet()
         {
-            string[] ban = new string[5];
+            string[] configdat = new string[5];
             string path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase; // プログラムの起動元
-            ban[1] = main_subline[1];
-            ban[2] = main_subline[2];
-            ban[3] = main_subline[3];
-            ban[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             ST_number[1] = main_subline[15].Substring(2); // 最初の番号
             ST_number[2] = main_subline[15].Substring(0, 1); // 先頭に付記する数字

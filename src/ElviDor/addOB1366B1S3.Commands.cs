@@ -213,43 +213,43 @@ namespace ElviDor
         /// </summary>
         private void yomiageTEXT()
         {
-            string yy = d_Display_c[0] + "番";
+            string numberText = d_Display_c[0] + "番";
 
 
 
-            string zenengoFus = bouYoTXT1.Replace("&A", yy);
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
             // With no current number, the first part is a single space and the template is left
             // out.
-            if (d_Display_c[0] == "") { zenengoFus = " "; }
+            if (d_Display_c[0] == "") { currentPart = " "; }
 
 
 
 
-            yy = "";
+            numberText = "";
             for (int ii = 1; ii <= 3; ii++)
             {
                 if (d_Display_c[ii] != "")
                 {
                     // Example: upcoming numbers 12 and 15 give "12番、、15番、、". Empty slots are
                     // skipped.
-                    yy = yy + d_Display_c[ii] + "番、、";
+                    numberText = numberText + d_Display_c[ii] + "番、、";
                 }
             }
 
-            string kouhouFus;
-            if (yy == "")
+            string waitingPart;
+            if (numberText == "")
             {
-                kouhouFus = " ";
+                waitingPart = " ";
             }
             else
             {
-                kouhouFus = bouYoTXT2.Replace("&B", yy);
+                waitingPart = bouYoTXT2.Replace("&B", numberText);
             }
 
 
 
             // Combine texts
-            yomi01 = zenengoFus + kouhouFus;
+            yomi01 = currentPart + waitingPart;
             // A single space is used in place of empty text, because Clipboard.SetText throws on
             // an empty string.
             if (yomi01 == "") { yomi01 = " "; }

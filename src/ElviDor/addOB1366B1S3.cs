@@ -844,14 +844,14 @@ namespace ElviDor
 
         private void main_readdataSet()
         {
-            string[] sub_sttling = new string[5];
+            string[] configdat = new string[5];
 
             string path_of_app = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
-            sub_sttling[1] = main_subline[1];
-            sub_sttling[2] = main_subline[2];
-            sub_sttling[3] = main_subline[3];
-            sub_sttling[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             ST_number[1] = main_subline[15].Substring(2);
             // The first character of ST-0 is the group digit used as the thousands offset, and

@@ -190,30 +190,30 @@ namespace KenKenTyu200K
         private void yomiageTEXT()
         {
 
-            string tana = d_Display_c[0] + "番";
-            string st1 = bouYoTXT1.Replace("&A", tana);
-            if (d_Display_c[0] == "") { st1 = " "; }
+            string numberText = d_Display_c[0] + "番";
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
+            if (d_Display_c[0] == "") { currentPart = " "; }
 
-            tana = "";
+            numberText = "";
             for (int i = 1; i <= 8; i++)
             {
                 if (d_Display_c[i] != "")
                 {
-                    tana = tana + d_Display_c[i] + "番、、";
+                    numberText = numberText + d_Display_c[i] + "番、、";
                 }
             }
 
-            string st2;
-            if (tana == "" || d_Display_c[0] == "")
+            string waitingPart;
+            if (numberText == "" || d_Display_c[0] == "")
             {
-                st2 = " ";
+                waitingPart = " ";
             }
             else
             {
-                st2 = bouYoTXT2.Replace("&B", tana);
+                waitingPart = bouYoTXT2.Replace("&B", numberText);
             }
 
-            yomi01 = st1 + st2;
+            yomi01 = currentPart + waitingPart;
             if (yomi01 == "") { yomi01 = " "; }
             yomi02 = yomi01 + " ";
 

@@ -319,12 +319,12 @@ namespace KenKenTyu200K
         {
             // 実行フォルダパスの取得 
             string appData = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-            string[] Comb = new string[5];
+            string[] configdat = new string[5];
 
-            Comb[1] = main_subline[1];
-            Comb[2] = main_subline[2];
-            Comb[3] = main_subline[3];
-            Comb[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             Form_Color = main_subline[7].Substring(0, 1);
 
@@ -336,7 +336,7 @@ namespace KenKenTyu200K
             textBox11.Text = main_subline[8] + "　" + main_subline[9];
             textBox12.Text = main_subline[11] + "　" + main_subline[12];
             textBox13.Text = ST_number[1];
-            switch (Comb[3])
+            switch (configdat[3])
             {
                 case "文章１":
                     textBox10.Text = main_subline[5];

@@ -380,16 +380,16 @@ namespace KenKenTyu200K
         private void main_readdataSet()
         {
             //mainデータから各変数を埋める。汎用性を持たせるために次画面への対応
-            string[] mloadA = new string[5];
+            string[] configdat = new string[5];
             string Directory_path;
 
             Directory_path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
             //codeA
-            mloadA[1] = main_subline[1];
-            mloadA[2] = main_subline[2];
-            mloadA[3] = main_subline[3];
-            mloadA[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             //codeB代入
             Form_Color = main_subline[7].Substring(0, 1);
@@ -403,7 +403,7 @@ namespace KenKenTyu200K
 
             textBox13.Text = ST_number[1];
 
-            switch (mloadA[3])
+            switch (configdat[3])
             {
                 case "文章１":
                     {

@@ -332,44 +332,44 @@ namespace KenKenTyuLight150A
             //記号である文言も所望するかもしれませんので+記号やエンコード周りは全てコードで吸収したいと思います
 
             //設定（固定項目）
-            string replace_101;
-            string replace_201;
+            string numberText;
+            string waitingNumbers;
             // With d_Display_c[0] = "12", this gives "12番".
-            replace_101 = d_Display_c[0] + "番";
-            string yomi01_a = bouYoTXT1.Replace("&A", replace_101);
+            numberText = d_Display_c[0] + "番";
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
             // With no first number there is nothing to announce, so part A becomes a single space.
             if (d_Display_c[0] == "")
             {
-                yomi01_a = " ";
+                currentPart = " ";
             }
 
             //設定（可変項目）残り8か所
-            replace_201 = "";
+            waitingNumbers = "";
             // Slots 1-8 are joined in order, and empty slots are skipped. Slots "15" and "20" give
             // "15番、、20番、、".
             for (int i = 1; i <= 8; i++)
             {
                 if (d_Display_c[i] != "")
                 {
-                    replace_201 = replace_201 + d_Display_c[i] + "番、、";
+                    waitingNumbers = waitingNumbers + d_Display_c[i] + "番、、";
                 }
             }
 
-            string yomi01_b;
+            string waitingPart;
             // Part B is left out when there are no other numbers, and also when the first number
             // is empty.
-            if (replace_201 == "" || d_Display_c[0] == "") 
+            if (waitingNumbers == "" || d_Display_c[0] == "") 
             {
-                yomi01_b =  " ";
+                waitingPart =  " ";
             }
             else 
             {
-                yomi01_b = bouYoTXT2.Replace("&B", replace_201);
+                waitingPart = bouYoTXT2.Replace("&B", waitingNumbers);
             }
 
 
             //転化して yomi01 に登録する項目を作成
-            yomi01 = yomi01_a + yomi01_b;
+            yomi01 = currentPart + waitingPart;
             // The result is never empty. Clipboard.SetText throws on an empty string.
             if (yomi01 == "")
             {

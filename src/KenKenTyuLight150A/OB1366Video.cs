@@ -88,7 +88,7 @@ namespace KenKenTyuLight150A
             // only applies when a second screen exists.
             if (iCount == 1)
             {
-                Screen ssss = Screen.AllScreens[0];                   // プライマリー 画面情報取得（モニター画面常時表示）
+                Screen targetDisplay = Screen.AllScreens[0];                   // プライマリー 画面情報取得（モニター画面常時表示）
             }
             else
             {
@@ -96,21 +96,21 @@ namespace KenKenTyuLight150A
                 // on the primary screen.
                 if (mot_Comb9 == 0)
                 {
-                    Screen ss = Screen.AllScreens[1];                 // セカンダリー 画面情報取得（モニター画面常時表示）
+                    Screen targetDisplay = Screen.AllScreens[1];                 // セカンダリー 画面情報取得（モニター画面常時表示）
 
                     formDSP.StartPosition = FormStartPosition.Manual; // モニター画面常時表示
-                    formDSP.Location = ss.Bounds.Location;            // モニター画面常時表示                            
+                    formDSP.Location = targetDisplay.Bounds.Location;            // モニター画面常時表示                            
                     formDSP1280.StartPosition = FormStartPosition.Manual; // モニター画面常時表示
-                    formDSP1280.Location = ss.Bounds.Location;            // モニター画面常時表示                            
+                    formDSP1280.Location = targetDisplay.Bounds.Location;            // モニター画面常時表示                            
                 }
                 else
                 {
-                    Screen ss = Screen.AllScreens[0];               // プライマリー 画面情報取得（モニター画面常時表示）
+                    Screen targetDisplay = Screen.AllScreens[0];               // プライマリー 画面情報取得（モニター画面常時表示）
 
                     formDSP.StartPosition = FormStartPosition.Manual; // モニター画面常時表示
-                    formDSP.Location = ss.Bounds.Location;            // モニター画面常時表示                    
+                    formDSP.Location = targetDisplay.Bounds.Location;            // モニター画面常時表示                    
                     formDSP1280.StartPosition = FormStartPosition.Manual; // モニター画面常時表示
-                    formDSP1280.Location = ss.Bounds.Location;            // モニター画面常時表示                    
+                    formDSP1280.Location = targetDisplay.Bounds.Location;            // モニター画面常時表示                    
                 }
             }
 
@@ -395,15 +395,15 @@ namespace KenKenTyuLight150A
             string savePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;             // ソフト実行ファイルの場所を取得
             configPHs = Path.Combine(savePath, "configPLUS260H.ini");                               // 設定保存ファイルを読み込む
 
-            int kohshin = 1;
+            int i = 1;
             using (StreamReader sr = new StreamReader(configPHs))
             {
-                // Reading stops at end of file. kohshin ends one past the last line read.
-                while ((main_line[kohshin] = sr.ReadLine()) != null)
+                // Reading stops at end of file. i ends one past the last line read.
+                while ((main_line[i] = sr.ReadLine()) != null)
                 {
                     // Every line must be at least 11 characters long, or Substring throws.
-                    main_subline[kohshin] = main_line[kohshin].Substring(11);
-                    kohshin++;
+                    main_subline[i] = main_line[i].Substring(11);
+                    i++;
                 }
                 sr.Close();
             }
@@ -412,13 +412,13 @@ namespace KenKenTyuLight150A
 
         private void main_readdataSet()
         {
-            string[] dFile = new string[5];
+            string[] configdat = new string[5];
             string savePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
-            dFile[1] = main_subline[1];
-            dFile[2] = main_subline[2];
-            dFile[3] = main_subline[3];
-            dFile[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             // Line 15 is laid out as one digit (the thousands prefix), one separator, and then the
             // station number text.
@@ -431,7 +431,7 @@ namespace KenKenTyuLight150A
             textBox13.Text = ST_number[1];
 
             // 文章読み上げ
-            switch (dFile[3])
+            switch (configdat[3])
             {
                 case "文章１":
                     textBox10.Text = main_subline[5];

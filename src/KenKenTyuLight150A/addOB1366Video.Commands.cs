@@ -303,16 +303,16 @@ namespace KenKenTyuLight150A
         /// </summary>
         private void yomiageTEXT()
         {
-            string yomi11 = d_Display_c[0] + "番"; //表示番号は、文字列。
-            string yomi12 = bouYoTXT1.Replace("&A", yomi11);
+            string numberText = d_Display_c[0] + "番"; //表示番号は、文字列。
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
             // An empty display number gives a single space, so the template is not read with no
             // number.
             if (d_Display_c[0] == "")
             {
-                yomi12 = " "; //番号に入力がなければ読み上げない
+                currentPart = " "; //番号に入力がなければ読み上げない
             }
 
-            yomi11 = "";
+            numberText = "";
 
             // Called numbers 1 to 8 are joined in order and empty slots are skipped. For example,
             // "3" and "5" give "3番、、5番、、".
@@ -320,21 +320,21 @@ namespace KenKenTyuLight150A
             {
                 if (d_Display_c[k] != "")
                 {
-                    yomi11 = yomi11 + d_Display_c[k] + "番、、";
+                    numberText = numberText + d_Display_c[k] + "番、、";
                 }
             }
 
-            string yomi13;
-            if (yomi11 == "")
+            string waitingPart;
+            if (numberText == "")
             {
-                yomi13 = " "; //呼び出し番号がなければ、読み出しからはずす。
+                waitingPart = " "; //呼び出し番号がなければ、読み出しからはずす。
             }
             else
             {
-                yomi13 = bouYoTXT2.Replace("&B", yomi11);
+                waitingPart = bouYoTXT2.Replace("&B", numberText);
             }
 
-            yomi01 = yomi12 + yomi13;
+            yomi01 = currentPart + waitingPart;
             // yomi01 is never left empty, because Clipboard.SetText throws on an empty string.
             if (yomi01 == "")
             {

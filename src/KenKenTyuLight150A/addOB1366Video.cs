@@ -410,13 +410,13 @@ namespace KenKenTyuLight150A
 
         void main_readdataSet()
         {
-            string[] Kubun = new string[5];
+            string[] configdat = new string[5];
             string appName = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
-            Kubun[1] = main_subline[1];
-            Kubun[2] = main_subline[2];
-            Kubun[3] = main_subline[3];
-            Kubun[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             // Line 15 holds the thousands digit in its first character and a label from its third
             // character onward. The digit is added as a ×1000 offset to every shown number.
@@ -426,7 +426,7 @@ namespace KenKenTyuLight150A
             textBox11.Text = main_subline[8] + "\u3000" + main_subline[9];
             textBox12.Text = main_subline[11] + "\u3000" + main_subline[12];
             textBox13.Text = ST_number[1];
-            switch (Kubun[3])
+            switch (configdat[3])
             {
                 case "文章１":
                     textBox10.Text = main_subline[5];

@@ -225,15 +225,15 @@ namespace TalnoNia
 
         private void main_readdataSet()
         {
-            string[] bouYomi = new string[5];
+            string[] configdat = new string[5];
             string pfDefault_up_path;
 
             pfDefault_up_path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 
-            bouYomi[1] = main_subline[1];
-            bouYomi[2] = main_subline[2];
-            bouYomi[3] = main_subline[3];
-            bouYomi[4] = main_subline[4];
+            configdat[1] = main_subline[1];
+            configdat[2] = main_subline[2];
+            configdat[3] = main_subline[3];
+            configdat[4] = main_subline[4];
 
             // Line 15 holds the block digit in its first character, then one separator character,
             // then the counter number. For example "2:5" gives ST_number[2] = "2" and ST_number[1]
@@ -248,7 +248,7 @@ namespace TalnoNia
 
             // Only the exact labels 文章１, 文章２, 文章３ and なし set textBox15. Any other value leaves its
             // current text unchanged.
-            switch (bouYomi[3])
+            switch (configdat[3])
             {
                 case "文章１":
                     textBox15.Text = main_subline[5];
@@ -989,37 +989,37 @@ namespace TalnoNia
 
         private void yomiageTEXT()
         {
-            string wNUM = d_Display_c[0] + "番";
+            string numberText = d_Display_c[0] + "番";
 
             // &A in the first template is replaced with the current number. With no current number
             // the whole first part becomes a single space.
-            string w1 = bouYoTXT1.Replace("&A", wNUM);
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
             if (d_Display_c[0] == "")
             {
-                w1 = " ";
+                currentPart = " ";
             }
 
-            wNUM = "";
+            numberText = "";
             for (int t = 1; t <= 8; t++)
             {
                 if (d_Display_c[t] != "")
                 {
                     // The double 、、 after each number adds pauses when the text is read aloud.
-                    wNUM += d_Display_c[t] + "番、、";
+                    numberText += d_Display_c[t] + "番、、";
                 }
             }
-            string w2;
+            string waitingPart;
             // The waiting list is spoken only when a current number also exists.
-            if (wNUM == "" || d_Display_c[0] == "")
+            if (numberText == "" || d_Display_c[0] == "")
             {
-                w2 = " ";
+                waitingPart = " ";
             }
             else
             {
-                w2 = bouYoTXT2.Replace("&B", wNUM);
+                waitingPart = bouYoTXT2.Replace("&B", numberText);
             }
 
-            yomi01 = w1 + w2;
+            yomi01 = currentPart + waitingPart;
             if (yomi01 == "")
             {
                 yomi01 = " ";

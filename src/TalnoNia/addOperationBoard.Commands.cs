@@ -238,25 +238,25 @@ namespace TalnoNia
 
         private void yomiageTEXT()
         {
-            string berangx = d_Display_c[0] + "番";
-            string oneKaiS1 = bouYoTXT1.Replace("&A", berangx);
+            string numberText = d_Display_c[0] + "番";
+            string currentPart = bouYoTXT1.Replace("&A", numberText);
             // With no current number, the first part becomes a single space instead of the
             // template with "番" alone.
-            if (d_Display_c[0] == "") { oneKaiS1 = " "; }
+            if (d_Display_c[0] == "") { currentPart = " "; }
 
-            berangx = "";
+            numberText = "";
             // Entries 1 to 8 are joined in order and empty entries are skipped. For example, "12"
             // and "15" give "12番、、15番、、".
             for (int a = 1; a <= 8; a++)
             {
-                if (d_Display_c[a] != "") { berangx = berangx + d_Display_c[a] + "番、、"; }
+                if (d_Display_c[a] != "") { numberText = numberText + d_Display_c[a] + "番、、"; }
             }
-            string oneKaiS2;
+            string waitingPart;
             // With no waiting numbers, the second template is dropped and a single space is used
             // instead.
-            if (berangx == "") { oneKaiS2 = " "; } else { oneKaiS2 = bouYoTXT2.Replace("&B", berangx); }
+            if (numberText == "") { waitingPart = " "; } else { waitingPart = bouYoTXT2.Replace("&B", numberText); }
 
-            yomi01 = oneKaiS1 + oneKaiS2;
+            yomi01 = currentPart + waitingPart;
             if (yomi01 == "") { yomi01 = " "; }
             // yomi02 is yomi01 plus a space. Alternating between the two buttons therefore always
             // copies text that differs from the last copy.
