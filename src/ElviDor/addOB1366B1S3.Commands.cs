@@ -188,7 +188,7 @@ namespace ElviDor
 
             // Slot 0 is never written, so line 1 of the file holds main_line[1]. Any reader of
             // this file must use the same offset.
-            string[] str01 = new string[] {
+            string[] writeData = new string[] {
 
         main_line[1] , main_line[2] ,main_line[3], main_line[4], main_line[5], main_line[6], main_line[7],
         main_line[8] , main_line[9] ,main_line[10],main_line[11],main_line[12],main_line[13],main_line[14],
@@ -198,7 +198,7 @@ namespace ElviDor
 
 
             // File.WriteAllLines with Encoding.UTF8 writes a byte-order mark.
-            System.IO.File.WriteAllLines(destFile, str01, System.Text.Encoding.UTF8);
+            System.IO.File.WriteAllLines(destFile, writeData, System.Text.Encoding.UTF8);
 
 
 

@@ -139,10 +139,10 @@ namespace TalnoNia
 			string AppPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
 			string cPath = Path.Combine(AppPath, "configPLUS260H.ini");
 
-			string[] temp;
+			string[] writeData;
 			// Only main_line[1] to [34] are written, in this order, so the array index decides the
 			// file line. main_line[0] is never saved.
-			temp = new string[] {
+			writeData = new string[] {
 				main_line[1],
 				main_line[2],
 				main_line[3],
@@ -180,7 +180,7 @@ namespace TalnoNia
 			};
 			// The whole file is overwritten each time, so every line must already hold its current
 			// value in main_line.
-			File.WriteAllLines(cPath, temp, Encoding.UTF8);
+			File.WriteAllLines(cPath, writeData, Encoding.UTF8);
 
 
 
