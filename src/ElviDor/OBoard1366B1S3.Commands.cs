@@ -249,27 +249,27 @@ namespace ElviDor
             yomiageTEXT();
             if (resultExit != reStart_value)
             {
-                KenKenTyuPLUS260G.ConfirmExit fm = new KenKenTyuPLUS260G.ConfirmExit();
-                fm.button3.BackColor = Color.LightCoral;
-                fm.textBox1.BackColor = Color.MistyRose;
-                fm.textBox1.TextAlign = HorizontalAlignment.Left;
-                fm.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
-                fm.ShowDialog(this);
-                switch (fm.DialogResult)
-                { case DialogResult.OK: fm.Dispose(); main_textRead(); dataSet_and_wight(); Exit_process(); break; case DialogResult.Cancel: fm.Dispose(); break; }
+                KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+                confirmExit.button3.BackColor = Color.LightCoral;
+                confirmExit.textBox1.BackColor = Color.MistyRose;
+                confirmExit.textBox1.TextAlign = HorizontalAlignment.Left;
+                confirmExit.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
+                confirmExit.ShowDialog(this);
+                switch (confirmExit.DialogResult)
+                { case DialogResult.OK: confirmExit.Dispose(); main_textRead(); dataSet_and_wight(); Exit_process(); break; case DialogResult.Cancel: confirmExit.Dispose(); break; }
                 Button1001.Focus();
             }
         }
         private void button1006_Click(object sender, EventArgs e) //terminate1 closing
         {
-            KenKenTyuPLUS260G.ConfirmExit fm = new KenKenTyuPLUS260G.ConfirmExit();
-            fm.button3.BackColor = Color.CadetBlue;
-            fm.textBox1.BackColor = Color.LightBlue;
-            fm.textBox1.TextAlign = HorizontalAlignment.Center;
-            fm.textBox1.Text = "終了しますか？";
-            fm.ShowDialog(this);
-            switch (fm.DialogResult)
-            { case DialogResult.OK: fm.Dispose(); main_textRead(); dataSet_and_wight(); Exit_process(); break; case DialogResult.Cancel: fm.Dispose(); break; }
+            KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+            confirmExit.button3.BackColor = Color.CadetBlue;
+            confirmExit.textBox1.BackColor = Color.LightBlue;
+            confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
+            confirmExit.textBox1.Text = "終了しますか？";
+            confirmExit.ShowDialog(this);
+            switch (confirmExit.DialogResult)
+            { case DialogResult.OK: confirmExit.Dispose(); main_textRead(); dataSet_and_wight(); Exit_process(); break; case DialogResult.Cancel: confirmExit.Dispose(); break; }
         }
         private void Exit_process()
         {
@@ -285,10 +285,10 @@ namespace ElviDor
                 catch (Exception) //保存先と同じフォルダにファイルがあるか見よう
                 {
                     Button1001.Focus();
-                    KenKenTyuPLUS260G11.CheckMessage fm = new KenKenTyuPLUS260G11.CheckMessage();
-                    fm.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。" +
+                    KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
+                    cmsg.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。" +
                                 "また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                    fm.ShowDialog(this);
+                    cmsg.ShowDialog(this);
                 }
             }
             Close();

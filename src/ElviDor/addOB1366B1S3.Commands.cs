@@ -528,11 +528,11 @@ namespace ElviDor
                 {
                     // If the copy fails, a message is shown but the program still closes.
                     Button1001.Focus();
-                    CheckMessage yCheck = new CheckMessage();
+                    CheckMessage cmsg = new CheckMessage();
 
-                    yCheck.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                    cmsg.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
 
-                    yCheck.ShowDialog(this);
+                    cmsg.ShowDialog(this);
 
                 }
 

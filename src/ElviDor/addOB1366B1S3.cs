@@ -136,12 +136,12 @@ namespace ElviDor
                     this.ActiveControl = Button1001;
 
                     //保存フォルダが存在しない場合の警告
-                    KenKenTyuPLUS260G11.CheckMessage cm11 = new KenKenTyuPLUS260G11.CheckMessage();
+                    KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
 
-                    cm11.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
+                    cmsg.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
 
                     //結果は用意するだけで用いない
-                    var result = cm11.ShowDialog(this);
+                    var result = cmsg.ShowDialog(this);
                     // Falls back to the application folder for this session only, so later saves
                     // do not fail.
                     up_path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
@@ -685,12 +685,12 @@ namespace ElviDor
                         Button1001.Focus();
 
                         //保存できない場合の警告
-                        KenKenTyuPLUS260G11.CheckMessage cm11 = new KenKenTyuPLUS260G11.CheckMessage();
+                        KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
 
-                        cm11.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                        cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
 
                         //結果は用意するだけで用いない
-                        var result = cm11.ShowDialog(this);
+                        var result = cmsg.ShowDialog(this);
                     }
                 }
             }
@@ -726,9 +726,9 @@ namespace ElviDor
                     {
                         Button1001.Focus();
 
-                        KenKenTyuPLUS260G11.CheckMessage cm11 = new KenKenTyuPLUS260G11.CheckMessage();
-                        cm11.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                        var result = cm11.ShowDialog(this);
+                        KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
+                        cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                        var result = cmsg.ShowDialog(this);
                     }
                 }
             }

@@ -256,19 +256,19 @@ namespace KenKenTyu200K
 
         private void button1003_Click(object sender, System.EventArgs e)
         {
-            TalnoNia.WaitingTimeBoard messageForm = new TalnoNia.WaitingTimeBoard();
-            messageForm.strParam = this.button1003.Text;
-            messageForm.ShowDialog(this);   // モードレスにするなら Show(this)
-            this.button1003.Text = messageForm.strParam;
+            TalnoNia.WaitingTimeBoard waitingTimeBoard = new TalnoNia.WaitingTimeBoard();
+            waitingTimeBoard.strParam = this.button1003.Text;
+            waitingTimeBoard.ShowDialog(this);   // モードレスにするなら Show(this)
+            this.button1003.Text = waitingTimeBoard.strParam;
             if (resolution == 0)
             {
-                formDSP.textBox9.Text = messageForm.strParam;
+                formDSP.textBox9.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox9.Text = messageForm.strParam;
+                formDSP1280.textBox9.Text = waitingTimeBoard.strParam;
             }
-            messageForm.Dispose();
+            waitingTimeBoard.Dispose();
             if (button1003.Text == "待ち時間")
             {
                 button1003.SendToBack();
@@ -282,20 +282,20 @@ namespace KenKenTyu200K
 
         private void button1023_Click(object sender, EventArgs e)
         {
-            TalnoNia.WaitingTimeBoard messageForm = new TalnoNia.WaitingTimeBoard();
-            messageForm.strParam = this.button1003.Text;
-            messageForm.ShowDialog(this);   // モードレスにするなら Show(this)
-            this.button1003.Text = messageForm.strParam;
+            TalnoNia.WaitingTimeBoard waitingTimeBoard = new TalnoNia.WaitingTimeBoard();
+            waitingTimeBoard.strParam = this.button1003.Text;
+            waitingTimeBoard.ShowDialog(this);   // モードレスにするなら Show(this)
+            this.button1003.Text = waitingTimeBoard.strParam;
             this.button1023.SendToBack();
             if (resolution == 0)
             {
-                formDSP.textBox9.Text = messageForm.strParam;
+                formDSP.textBox9.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox9.Text = messageForm.strParam;
+                formDSP1280.textBox9.Text = waitingTimeBoard.strParam;
             }
-            messageForm.Dispose();
+            waitingTimeBoard.Dispose();
             if (button1003.Text == "待ち時間")
             {
                 button1003.SendToBack();
@@ -314,12 +314,12 @@ namespace KenKenTyu200K
 
         private void button1005_Click(object sender, System.EventArgs e)
         {
-            TalnoNia.ConfigBoard messageForm = new TalnoNia.ConfigBoard();
+            TalnoNia.ConfigBoard configBoard = new TalnoNia.ConfigBoard();
 
             int temp_style1 = mot_Comb3;
 
-            messageForm.ShowDialog(this);
-            messageForm.Dispose();
+            configBoard.ShowDialog(this);
+            configBoard.Dispose();
 
             main_textRead();
             main_readdataSet();
@@ -407,23 +407,23 @@ namespace KenKenTyu200K
 
         private void button1006_Click(object sender, System.EventArgs e)
         {
-            KenKenTyuPLUS260G.ConfirmExit messageForm = new KenKenTyuPLUS260G.ConfirmExit();
-            messageForm.button3.BackColor = System.Drawing.Color.CadetBlue;
-            messageForm.textBox1.BackColor = System.Drawing.Color.LightBlue;
-            messageForm.textBox1.TextAlign = HorizontalAlignment.Center;
-            messageForm.textBox1.Text = "終了しますか？";
-            messageForm.ShowDialog(this);
-            switch (messageForm.DialogResult)
+            KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+            confirmExit.button3.BackColor = System.Drawing.Color.CadetBlue;
+            confirmExit.textBox1.BackColor = System.Drawing.Color.LightBlue;
+            confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
+            confirmExit.textBox1.Text = "終了しますか？";
+            confirmExit.ShowDialog(this);
+            switch (confirmExit.DialogResult)
             {
                 case DialogResult.OK:
-                    messageForm.Dispose();
+                    confirmExit.Dispose();
                     main_textRead();
                     dataSet_and_wight();
                     Exit_process();
                     break;
 
                 case DialogResult.Cancel:
-                    messageForm.Dispose();
+                    confirmExit.Dispose();
                     break;
             }
         }

@@ -131,9 +131,9 @@ namespace KenKenTyu200K
                 if (mot_Comb10 == 1)
                 {
                     this.ActiveControl = Button1001;
-                    CheckMessage cmg = new CheckMessage();
-                    cmg.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
-                    cmg.ShowDialog(this);
+                    CheckMessage cmsg = new CheckMessage();
+                    cmsg.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
+                    cmsg.ShowDialog(this);
 
                     up_path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 }
@@ -1064,9 +1064,9 @@ namespace KenKenTyu200K
                         catch (Exception)
                         {
                             this.Button1001.Focus();
-                            CheckMessage cmg = new CheckMessage();
-                            cmg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            cmg.ShowDialog(this);
+                            CheckMessage cmsg = new CheckMessage();
+                            cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                            cmsg.ShowDialog(this);
                         }
                     }
                 }
@@ -1117,9 +1117,9 @@ namespace KenKenTyu200K
                         catch (Exception)
                         {
                             this.Button1001.Focus();
-                            CheckMessage cmg = new CheckMessage();
-                            cmg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            cmg.ShowDialog(this);
+                            CheckMessage cmsg = new CheckMessage();
+                            cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                            cmsg.ShowDialog(this);
                         }
                     }
 

@@ -422,22 +422,22 @@ namespace KenKenTyuLight150A
 
         private void button1003_Click(object sender, EventArgs e)
         {
-            WaitingTimeBoard form20 = new WaitingTimeBoard();
+            WaitingTimeBoard waitingTimeBoard = new WaitingTimeBoard();
 
             // The current button text is given to the dialog and its result is read back. The
             // result also goes to the display form that matches the current resolution.
-            form20.strParam = button1003.Text;
-            form20.ShowDialog(this);
-            button1003.Text = form20.strParam;
+            waitingTimeBoard.strParam = button1003.Text;
+            waitingTimeBoard.ShowDialog(this);
+            button1003.Text = waitingTimeBoard.strParam;
             if (resolution == 0)
             {
-                formDSP.textBox9.Text = form20.strParam;
+                formDSP.textBox9.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox9.Text = form20.strParam;
+                formDSP1280.textBox9.Text = waitingTimeBoard.strParam;
             }
-            form20.Dispose();
+            waitingTimeBoard.Dispose();
 
             //ラベルの初期化判定
             if (button1003.Text == "待ち時間")
@@ -454,21 +454,21 @@ namespace KenKenTyuLight150A
 
         private void button1023_Click(object sender, EventArgs e)
         {
-            WaitingTimeBoard form20 = new WaitingTimeBoard();
+            WaitingTimeBoard waitingTimeBoard = new WaitingTimeBoard();
 
-            form20.strParam = button1003.Text;
-            form20.ShowDialog(this);
-            button1003.Text = form20.strParam;
+            waitingTimeBoard.strParam = button1003.Text;
+            waitingTimeBoard.ShowDialog(this);
+            button1003.Text = waitingTimeBoard.strParam;
             button1023.SendToBack();
             if (resolution == 0)
             {
-                formDSP.textBox9.Text = form20.strParam;
+                formDSP.textBox9.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox9.Text = form20.strParam;
+                formDSP1280.textBox9.Text = waitingTimeBoard.strParam;
             }
-            form20.Dispose();
+            waitingTimeBoard.Dispose();
 
             //ラベルの初期化判定
             if (button1003.Text == "待ち時間")
@@ -491,12 +491,12 @@ namespace KenKenTyuLight150A
         //設定画面を開く
         private void button1005_Click(object sender, EventArgs e)
         {
-            ConfigBoard form3 = new ConfigBoard();
+            ConfigBoard configBoard = new ConfigBoard();
             // The old mot_Comb3 is kept so that the copy batch is rebuilt only when that setting
             // changed in the dialog.
             int origiCom3 = mot_Comb3;
-            form3.ShowDialog(this);
-            form3.Dispose();
+            configBoard.ShowDialog(this);
+            configBoard.Dispose();
 
             // The dialog saves to the ini file, so the file is read again here before the new
             // values are applied.
@@ -525,16 +525,16 @@ namespace KenKenTyuLight150A
             // changed, so the user is asked to exit now.
             if (resultExit != reStart_value)
             {
-                ConfirmExit form36 = new ConfirmExit();
-                form36.button3.BackColor = Color.LightCoral;
-                form36.textBox1.BackColor = Color.MistyRose;
-                form36.textBox1.TextAlign = HorizontalAlignment.Left;
-                form36.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
-                form36.ShowDialog(this);
-                switch (form36.DialogResult)
+                ConfirmExit confirmExit = new ConfirmExit();
+                confirmExit.button3.BackColor = Color.LightCoral;
+                confirmExit.textBox1.BackColor = Color.MistyRose;
+                confirmExit.textBox1.TextAlign = HorizontalAlignment.Left;
+                confirmExit.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
+                confirmExit.ShowDialog(this);
+                switch (confirmExit.DialogResult)
                 {
                     case DialogResult.OK:
-                        form36.Dispose();
+                        confirmExit.Dispose();
                         // The ini file is read again before saving, so the lines not rebuilt by
                         // dataSet_and_wight keep their values from the file.
                         main_textRead();       //iniファイルの読込
@@ -542,7 +542,7 @@ namespace KenKenTyuLight150A
                         Exit_process();
                         break;
                     case DialogResult.Cancel:
-                        form36.Dispose();
+                        confirmExit.Dispose();
                         break;
                 }
                 Button1001.Focus();
@@ -552,16 +552,16 @@ namespace KenKenTyuLight150A
 
         private void button1006_Click(object sender, EventArgs e)
         {
-            ConfirmExit form35 = new ConfirmExit();
-            form35.button3.BackColor = Color.CadetBlue;
-            form35.textBox1.BackColor = Color.LightBlue;
-            form35.textBox1.TextAlign = HorizontalAlignment.Center;
-            form35.textBox1.Text = "終了しますか？";
-            form35.ShowDialog(this);
-            switch (form35.DialogResult)
+            ConfirmExit confirmExit = new ConfirmExit();
+            confirmExit.button3.BackColor = Color.CadetBlue;
+            confirmExit.textBox1.BackColor = Color.LightBlue;
+            confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
+            confirmExit.textBox1.Text = "終了しますか？";
+            confirmExit.ShowDialog(this);
+            switch (confirmExit.DialogResult)
             {
                 case DialogResult.OK:
-                    form35.Dispose();
+                    confirmExit.Dispose();
                     // The ini file must be read before dataSet_and_wight, which overwrites only
                     // lines 28-31 and writes back all of main_line.
                     main_textRead();       //iniファイルの読込
@@ -570,7 +570,7 @@ namespace KenKenTyuLight150A
                     Exit_process();
                     break;
                 case DialogResult.Cancel:
-                    form35.Dispose();
+                    confirmExit.Dispose();
                     break;
             }
         }
@@ -592,9 +592,9 @@ namespace KenKenTyuLight150A
                 {
                     Button1001.Focus();
 
-                    CheckMessage form15 = new CheckMessage();
-                    form15.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                    DialogResult result = form15.ShowDialog(this);
+                    CheckMessage cmsg = new CheckMessage();
+                    cmsg.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                    DialogResult result = cmsg.ShowDialog(this);
                 }
             }
             this.Close();    //フォームを閉じる

@@ -442,19 +442,19 @@ namespace KenKenTyuLight150A
 
         private void button1003_Click(object sender, EventArgs e) //待ち時間 設定ボタン
         {
-            TalnoNia.WaitingTimeBoard frm = new TalnoNia.WaitingTimeBoard();
-            frm.strParam = button1003.Text; //待ち時間の設定値を新しいフォームに渡す
+            TalnoNia.WaitingTimeBoard waitingTimeBoard = new TalnoNia.WaitingTimeBoard();
+            waitingTimeBoard.strParam = button1003.Text; //待ち時間の設定値を新しいフォームに渡す
             // ShowDialog returns only after the dialog closes, so strParam is read after the user
             // has finished editing.
-            frm.ShowDialog(this); //新しいフォームを表示して、button1003.Textを返してもらう。
-            button1003.Text = frm.strParam; //新しいフォームを（閉じてから）で待ち時間の設定値を受けとる。
+            waitingTimeBoard.ShowDialog(this); //新しいフォームを表示して、button1003.Textを返してもらう。
+            button1003.Text = waitingTimeBoard.strParam; //新しいフォームを（閉じてから）で待ち時間の設定値を受けとる。
             // Only the display form matching the current resolution is updated.
             if (resolution == 0)
             {
-                formDSP.textBox9.Text = frm.strParam; //DSP画面表示用のテキストボックス分も同じ値をセットしておく
+                formDSP.textBox9.Text = waitingTimeBoard.strParam; //DSP画面表示用のテキストボックス分も同じ値をセットしておく
             }else
-            formDSP1280.textBox9.Text = frm.strParam;
-            frm.Dispose();
+            formDSP1280.textBox9.Text = waitingTimeBoard.strParam;
+            waitingTimeBoard.Dispose();
             
             // If the text is still the placeholder "待ち時間", no wait time is set, and the other
             // button is brought forward.
@@ -467,20 +467,20 @@ namespace KenKenTyuLight150A
 
         private void button1023_Click(object sender, EventArgs e) //待ち時間 設定ボタン
         {
-            TalnoNia.WaitingTimeBoard frm = new TalnoNia.WaitingTimeBoard();
-            frm.strParam = button1003.Text; //待ち時間の設定値を新しいフォームに渡す
-            frm.ShowDialog(this); //新しいフォームを表示して、button1003.Textを返してもらう。
-            button1003.Text = frm.strParam; //新しいフォームを（閉じてから）で待ち時間の設定値を受けとる。
+            TalnoNia.WaitingTimeBoard waitingTimeBoard = new TalnoNia.WaitingTimeBoard();
+            waitingTimeBoard.strParam = button1003.Text; //待ち時間の設定値を新しいフォームに渡す
+            waitingTimeBoard.ShowDialog(this); //新しいフォームを表示して、button1003.Textを返してもらう。
+            button1003.Text = waitingTimeBoard.strParam; //新しいフォームを（閉じてから）で待ち時間の設定値を受けとる。
             button1023.SendToBack();
 
             if (resolution == 0)
             {
-                formDSP.textBox9.Text = frm.strParam; //DSP画面表示用のテキストボックス分も同じ値をセットしておく
+                formDSP.textBox9.Text = waitingTimeBoard.strParam; //DSP画面表示用のテキストボックス分も同じ値をセットしておく
             }
             else
-                formDSP1280.textBox9.Text = frm.strParam;
+                formDSP1280.textBox9.Text = waitingTimeBoard.strParam;
 
-            frm.Dispose();
+            waitingTimeBoard.Dispose();
 
             if (button1003.Text == "待ち時間")
             { button1003.SendToBack(); }
@@ -498,13 +498,13 @@ namespace KenKenTyuLight150A
 
         private void button1005_Click(object sender, EventArgs e) //表示条件設定ボタン
         {
-            TalnoNia.ConfigBoard frm = new TalnoNia.ConfigBoard();
+            TalnoNia.ConfigBoard configBoard = new TalnoNia.ConfigBoard();
             // The value before the dialog is kept so that a change in mot_Comb3 can be detected
             // after reloading.
             int origenMOT_3 = mot_Comb3; //確認のため下記の直前に記録しておく
 
-            frm.ShowDialog(this);
-            frm.Dispose();
+            configBoard.ShowDialog(this);
+            configBoard.Dispose();
             // The settings are reloaded after the dialog closes, and then the derived data is
             // rebuilt from the text.
             main_textRead(); //当画面を閉じたタイミングで直近の設定を読み取る。続いて▼
@@ -528,24 +528,24 @@ namespace KenKenTyuLight150A
 
             if (resultExit != reStart_value) //実行終了しますか？を聞くメッセージボックスを出す
             {
-                KenKenTyuPLUS260G.ConfirmExit frm1 = new KenKenTyuPLUS260G.ConfirmExit();
-                frm1.button3.BackColor = Color.LightCoral;
-                frm1.textBox1.BackColor = Color.MistyRose;
-                frm1.textBox1.TextAlign = HorizontalAlignment.Left;
-                frm1.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
-                frm1.ShowDialog(this);
-                if (frm1.DialogResult == DialogResult.OK)
+                KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+                confirmExit.button3.BackColor = Color.LightCoral;
+                confirmExit.textBox1.BackColor = Color.MistyRose;
+                confirmExit.textBox1.TextAlign = HorizontalAlignment.Left;
+                confirmExit.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
+                confirmExit.ShowDialog(this);
+                if (confirmExit.DialogResult == DialogResult.OK)
                 {
-                    frm1.Dispose();
+                    confirmExit.Dispose();
                     main_textRead();
                     // Settings are read again and the layout is saved before closing, the same as
                     // in the normal exit path.
                     dataSet_and_wight(); //フォームの位置やサイズを保存
                     Exit_process();
                 }
-                else if (frm1.DialogResult == DialogResult.Cancel)
+                else if (confirmExit.DialogResult == DialogResult.Cancel)
                 {
-                    frm1.Dispose();
+                    confirmExit.Dispose();
                 }
                 Button1001.Focus();
             }
@@ -553,22 +553,22 @@ namespace KenKenTyuLight150A
 
         private void button1006_Click(object sender, EventArgs e) //戻る
         {
-            KenKenTyuPLUS260G.ConfirmExit frm = new KenKenTyuPLUS260G.ConfirmExit();
-            frm.button3.BackColor = Color.CadetBlue;
-            frm.textBox1.BackColor = Color.LightBlue;
-            frm.textBox1.TextAlign = HorizontalAlignment.Center;
-            frm.textBox1.Text = "終了しますか？";
-            frm.ShowDialog(this);
-            if (frm.DialogResult == DialogResult.OK)
+            KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+            confirmExit.button3.BackColor = Color.CadetBlue;
+            confirmExit.textBox1.BackColor = Color.LightBlue;
+            confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
+            confirmExit.textBox1.Text = "終了しますか？";
+            confirmExit.ShowDialog(this);
+            if (confirmExit.DialogResult == DialogResult.OK)
             {
-                frm.Dispose();
+                confirmExit.Dispose();
                 main_textRead();
                 dataSet_and_wight(); //フォームの位置やサイズを保存
                 Exit_process();
             }
-            else if (frm.DialogResult == DialogResult.Cancel)
+            else if (confirmExit.DialogResult == DialogResult.Cancel)
             {
-                frm.Dispose();
+                confirmExit.Dispose();
             }
         }
 
@@ -594,9 +594,9 @@ namespace KenKenTyuLight150A
                 {
                     // A failed copy only shows a notice. The form still closes afterwards.
                     Button1001.Focus();
-                    KenKenTyuPLUS260G11.CheckMessage frm = new KenKenTyuPLUS260G11.CheckMessage(); //プロジェクト名が頭につく
-                    frm.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                    frm.ShowDialog(this);
+                    KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage(); //プロジェクト名が頭につく
+                    cmsg.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                    cmsg.ShowDialog(this);
                 }
             }
             Close();

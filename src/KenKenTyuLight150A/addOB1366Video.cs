@@ -152,9 +152,9 @@ namespace KenKenTyuLight150A
                 {
 
                     this.ActiveControl = (System.Windows.Forms.Control)Button1001;
-                    CheckMessage f_regist2 = new CheckMessage();
-                    f_regist2.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
-                    f_regist2.ShowDialog(this);
+                    CheckMessage cmsg = new CheckMessage();
+                    cmsg.textBox1.Text = "登録されているスマホ通知用の画像保存フォルダが存在しません。設定で正しいフォルダを登録するか「スマホ通知しない」を選択してください。今回はに本ソフトの実行ファイルがあるフォルダを指定してエラーを回避しますが、設定で変更するまで不具合は改善されません。";
+                    cmsg.ShowDialog(this);
 
                     up_path = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
                 }
@@ -1063,9 +1063,9 @@ namespace KenKenTyuLight150A
                         {
                             Button1001.Focus();
 
-                            CheckMessage f_regist2 = new CheckMessage();
-                            f_regist2.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            f_regist2.ShowDialog(this);
+                            CheckMessage cmsg = new CheckMessage();
+                            cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                            cmsg.ShowDialog(this);
                         }
                     }
 
@@ -1112,9 +1112,9 @@ namespace KenKenTyuLight150A
                         {
                             Button1001.Focus();
 
-                            CheckMessage f_regist2 = new CheckMessage();
-                            f_regist2.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            f_regist2.ShowDialog(this);
+                            CheckMessage cmsg = new CheckMessage();
+                            cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                            cmsg.ShowDialog(this);
                         }
                     }
 

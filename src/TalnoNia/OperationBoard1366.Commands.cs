@@ -162,19 +162,19 @@ namespace TalnoNia
         {
             // The button text carries the running/stop state into the dialog and back. Whatever
             // comes back is copied to the display form that matches the current resolution.
-            WaitingTimeBoard fd2 = new WaitingTimeBoard();
-            fd2.strParam = this.button1003.Text;  //FormWAITにrunningorstopの情報を渡したい
-            fd2.ShowDialog(this);
-            this.button1003.Text = fd2.strParam;  //FormWAITからrunningorstopの情報を受領したい
+            WaitingTimeBoard waitingTimeBoard = new WaitingTimeBoard();
+            waitingTimeBoard.strParam = this.button1003.Text;  //FormWAITにrunningorstopの情報を渡したい
+            waitingTimeBoard.ShowDialog(this);
+            this.button1003.Text = waitingTimeBoard.strParam;  //FormWAITからrunningorstopの情報を受領したい
             if (resolution == 0)
             {
-                formDSP.textBox19.Text = fd2.strParam;
+                formDSP.textBox19.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox19.Text = fd2.strParam;
+                formDSP1280.textBox19.Text = waitingTimeBoard.strParam;
             }
-            fd2.Dispose();
+            waitingTimeBoard.Dispose();
             // The display order of the two overlapping buttons follows the returned state.
             if (button1003.Text == "待ち時間") { button1003.SendToBack(); } else { button1023.SendToBack(); }
             timer3.Start();
@@ -182,20 +182,20 @@ namespace TalnoNia
 
         private void button1023_Click(object sender, EventArgs e)
         {
-            WaitingTimeBoard fd2 = new WaitingTimeBoard();
-            fd2.strParam = this.button1003.Text;  //FormWAITにrunningorstopの情報を渡したい
-            fd2.ShowDialog(this);
-            this.button1003.Text = fd2.strParam;  //FormWAITからrunningorstopの情報を受領したい
+            WaitingTimeBoard waitingTimeBoard = new WaitingTimeBoard();
+            waitingTimeBoard.strParam = this.button1003.Text;  //FormWAITにrunningorstopの情報を渡したい
+            waitingTimeBoard.ShowDialog(this);
+            this.button1003.Text = waitingTimeBoard.strParam;  //FormWAITからrunningorstopの情報を受領したい
             button1023.SendToBack();
             if (resolution == 0)
             {
-                formDSP.textBox19.Text = fd2.strParam;
+                formDSP.textBox19.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox19.Text = fd2.strParam;
+                formDSP1280.textBox19.Text = waitingTimeBoard.strParam;
             }
-            fd2.Dispose();
+            waitingTimeBoard.Dispose();
             if (button1003.Text == "待ち時間") { button1003.SendToBack(); } else { button1023.SendToBack(); }
             timer3.Start();
         }
@@ -207,12 +207,12 @@ namespace TalnoNia
 
         private void button1005_Click(object sender, EventArgs e) //設定
         {
-            ConfigBoard fd3 = new ConfigBoard();
+            ConfigBoard configBoard = new ConfigBoard();
             // Keep the value from before the dialog so that a change made in settings can trigger
             // Batch_finished.
             int cpmot_comb3 = mot_Comb3; //比較用に保全
-            fd3.ShowDialog(this);
-            fd3.Dispose();
+            configBoard.ShowDialog(this);
+            configBoard.Dispose();
             main_textRead();
             main_readdataSet();
             if (mot_Comb3 != cpmot_comb3)
@@ -243,16 +243,16 @@ namespace TalnoNia
             // If any restart-only setting differs from its value at startup, offer to exit now.
             if (resultExit != reStart_value)
             {
-                KenKenTyuPLUS260G.ConfirmExit fd6 = new KenKenTyuPLUS260G.ConfirmExit();
-                fd6.button3.BackColor = Color.LightCoral;
-                fd6.textBox1.BackColor = Color.MistyRose;
-                fd6.textBox1.TextAlign = HorizontalAlignment.Left;
-                fd6.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
-                fd6.ShowDialog(this);
-                switch (fd6.DialogResult)
+                KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+                confirmExit.button3.BackColor = Color.LightCoral;
+                confirmExit.textBox1.BackColor = Color.MistyRose;
+                confirmExit.textBox1.TextAlign = HorizontalAlignment.Left;
+                confirmExit.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
+                confirmExit.ShowDialog(this);
+                switch (confirmExit.DialogResult)
                 {
                     case DialogResult.OK:
-                        fd6.Dispose();
+                        confirmExit.Dispose();
                         // The settings are re-read before saving, so the file is rebuilt from what
                         // the settings dialog just wrote.
                         main_textRead();
@@ -261,7 +261,7 @@ namespace TalnoNia
                         break;
 
                     case DialogResult.Cancel:
-                        fd6.Dispose();
+                        confirmExit.Dispose();
                         break;
                 }
                 Button1001.Focus();
@@ -270,23 +270,23 @@ namespace TalnoNia
 
         private void button1006_Click(object sender, EventArgs e) //終了
         {
-            KenKenTyuPLUS260G.ConfirmExit fd6 = new KenKenTyuPLUS260G.ConfirmExit();
-            fd6.button3.BackColor = Color.CadetBlue;
-            fd6.textBox1.BackColor = Color.LightBlue;
-            fd6.textBox1.TextAlign = HorizontalAlignment.Center;
-            fd6.textBox1.Text = "終了しますか？";
-            fd6.ShowDialog(this);
-            switch (fd6.DialogResult)
+            KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+            confirmExit.button3.BackColor = Color.CadetBlue;
+            confirmExit.textBox1.BackColor = Color.LightBlue;
+            confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
+            confirmExit.textBox1.Text = "終了しますか？";
+            confirmExit.ShowDialog(this);
+            switch (confirmExit.DialogResult)
             {
                 case DialogResult.OK:
-                    fd6.Dispose();
+                    confirmExit.Dispose();
                     main_textRead();
                     dataSet_and_wight(); //終了時のmemo1,memo2の表示場所と広さを記憶する
                     Exit_process();
                     break;
 
                 case DialogResult.Cancel:
-                    fd6.Dispose();
+                    confirmExit.Dispose();
                     break;
             }
         }
@@ -308,9 +308,9 @@ namespace TalnoNia
                 catch (Exception)
                 {
                     Button1001.Focus();
-                    KenKenTyuPLUS260G11.CheckMessage fd11chk = new KenKenTyuPLUS260G11.CheckMessage();
-                    fd11chk.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                    fd11chk.ShowDialog(this);
+                    KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
+                    cmsg.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがKenKenTyuPLUS260H.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                    cmsg.ShowDialog(this);
                 }
             }
             Close();

@@ -227,9 +227,9 @@ namespace TalnoNia
                         catch (Exception)
                         {
                             Button1001.Focus();//要らないボタンに2回押された際の無駄処理をスペーサーで抑止
-                            KenKenTyuPLUS260G11.CheckMessage rt = new KenKenTyuPLUS260G11.CheckMessage();
-                            rt.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                            rt.ShowDialog(this);
+                            KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
+                            cmsg.textBox1.Text = "キャプチャーした画像を保存できません。設定でOneDrive内のフォルダーを指定してください。また、保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                            cmsg.ShowDialog(this);
                         }
                     }
                 }
@@ -306,22 +306,22 @@ namespace TalnoNia
 
         private void button1003_Click(object sender, System.EventArgs e)
         {
-            WaitingTimeBoard f = new WaitingTimeBoard();
-            f.strParam = button1003.Text;
-            f.ShowDialog(this);
-            button1003.Text = f.strParam;
+            WaitingTimeBoard waitingTimeBoard = new WaitingTimeBoard();
+            waitingTimeBoard.strParam = button1003.Text;
+            waitingTimeBoard.ShowDialog(this);
+            button1003.Text = waitingTimeBoard.strParam;
 
             // The text goes to whichever display form matches the current resolution setting.
             if (resolution == 0)
             {
-                formDSP.textBox19.Text = f.strParam;
+                formDSP.textBox19.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox19.Text = f.strParam;
+                formDSP1280.textBox19.Text = waitingTimeBoard.strParam;
             }
 
-            f.Dispose();
+            waitingTimeBoard.Dispose();
 
             // The label "待ち時間" counts as no message set, and the button order follows from that.
             if (button1003.Text == "待ち時間")
@@ -343,22 +343,22 @@ namespace TalnoNia
         {
             // Same flow as button1003; the value passed to the dialog is always taken from
             // button1003.Text.
-            WaitingTimeBoard f = new WaitingTimeBoard();
-            f.strParam = button1003.Text;
-            f.ShowDialog(this);
-            button1003.Text = f.strParam;
+            WaitingTimeBoard waitingTimeBoard = new WaitingTimeBoard();
+            waitingTimeBoard.strParam = button1003.Text;
+            waitingTimeBoard.ShowDialog(this);
+            button1003.Text = waitingTimeBoard.strParam;
             button1023.SendToBack();
 
             if (resolution == 0)
             {
-                formDSP.textBox19.Text = f.strParam;
+                formDSP.textBox19.Text = waitingTimeBoard.strParam;
             }
             else
             {
-                formDSP1280.textBox19.Text = f.strParam;
+                formDSP1280.textBox19.Text = waitingTimeBoard.strParam;
             }
 
-            f.Dispose();
+            waitingTimeBoard.Dispose();
 
             if (button1003.Text == "待ち時間")
             {
@@ -380,13 +380,13 @@ namespace TalnoNia
 
         private void button1005_Click(object sender, System.EventArgs e)
         {
-            ConfigBoard formC = new ConfigBoard();
+            ConfigBoard configBoard = new ConfigBoard();
 
 
             // mot_Comb3 is saved before the dialog so a change made there can be detected after
             // the reload.
             int origiCom3 = mot_Comb3;
-            formC.ShowDialog(this);
+            configBoard.ShowDialog(this);
             // Settings are read back from the file because the dialog may have changed them.
             main_textRead();
             main_readdataSet();
@@ -430,18 +430,18 @@ namespace TalnoNia
 
             if (resultExit != reStart_value)
             {
-                KenKenTyuPLUS260G.ConfirmExit kx = new KenKenTyuPLUS260G.ConfirmExit();
-                kx.button3.BackColor = Color.LightCoral;
-                kx.textBox1.BackColor = Color.MistyRose;
-                kx.textBox1.TextAlign = HorizontalAlignment.Left;
-                kx.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
+                KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+                confirmExit.button3.BackColor = Color.LightCoral;
+                confirmExit.textBox1.BackColor = Color.MistyRose;
+                confirmExit.textBox1.TextAlign = HorizontalAlignment.Left;
+                confirmExit.textBox1.Text = "今すぐソフトを終了しますか？　（反映にソフトの終了が必要な項目が含まれています）　　";
 
-                kx.ShowDialog(this);
+                confirmExit.ShowDialog(this);
 
-                switch (kx.DialogResult)
+                switch (confirmExit.DialogResult)
                 {
                     case DialogResult.OK:
-                        kx.Dispose();
+                        confirmExit.Dispose();
                         // The settings are reloaded before saving so that the memo lines are
                         // written over the current file contents and not over stale ones.
                         main_textRead();
@@ -449,7 +449,7 @@ namespace TalnoNia
                         Exit_process();
                         break;
                     case DialogResult.Cancel:
-                        kx.Dispose();
+                        confirmExit.Dispose();
                         break;
                 }
                 Button1001.Focus();//要らないボタンに2回押された際の無駄処理をスペーサーで抑止
@@ -460,24 +460,24 @@ namespace TalnoNia
         {
             // Same exit path as a settings change that needs a restart: reload, save the layout,
             // then exit.
-            KenKenTyuPLUS260G.ConfirmExit kf = new KenKenTyuPLUS260G.ConfirmExit();
-            kf.button3.BackColor = Color.CadetBlue;
-            kf.textBox1.BackColor = Color.LightBlue;
-            kf.textBox1.TextAlign = HorizontalAlignment.Center;
-            kf.textBox1.Text = "終了しますか？";
+            KenKenTyuPLUS260G.ConfirmExit confirmExit = new KenKenTyuPLUS260G.ConfirmExit();
+            confirmExit.button3.BackColor = Color.CadetBlue;
+            confirmExit.textBox1.BackColor = Color.LightBlue;
+            confirmExit.textBox1.TextAlign = HorizontalAlignment.Center;
+            confirmExit.textBox1.Text = "終了しますか？";
 
-            kf.ShowDialog(this);
+            confirmExit.ShowDialog(this);
 
-            switch (kf.DialogResult)
+            switch (confirmExit.DialogResult)
             {
                 case DialogResult.OK:
-                    kf.Dispose();
+                    confirmExit.Dispose();
                     main_textRead();
                     dataSet_and_wight();
                     Exit_process();
                     break;
                 case DialogResult.Cancel:
-                    kf.Dispose();
+                    confirmExit.Dispose();
                     break;
             }
         }
@@ -504,9 +504,9 @@ namespace TalnoNia
                     {
                         // A copy failure is reported, but the form still closes afterwards.
                         Button1001.Focus();//要らないボタンに2回押された際の無駄処理をスペーサーで抑止
-                        KenKenTyuPLUS260G11.CheckMessage r = new KenKenTyuPLUS260G11.CheckMessage();
-                        r.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがIxneRio.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
-                        r.ShowDialog(this);
+                        KenKenTyuPLUS260G11.CheckMessage cmsg = new KenKenTyuPLUS260G11.CheckMessage();
+                        cmsg.textBox1.Text = "スマホで確認用の画像（番号案内.jpg）を保存できません。設定でOneDrive内のフォルダーを指定しているか、direction_board.jpgがIxneRio.exeと同じ場所にあるかを確認してください。また保存先への書き込み権限の可能性もあります。あわせて確認ください。";
+                        cmsg.ShowDialog(this);
                     }
             }
 
